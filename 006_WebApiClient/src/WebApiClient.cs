@@ -1,4 +1,3 @@
-using FledgeApiModels.Token;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

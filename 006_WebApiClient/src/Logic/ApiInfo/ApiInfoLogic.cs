@@ -1,4 +1,3 @@
-using FledgeApiModels.ApiInfo;
 using System;
 using System.Net;
 using System.Net.Http;
