@@ -44,6 +44,7 @@ namespace FledgeApiModels
         /// </summary>
         public int? LineNumber;
         public string ArticleCode;
+        public string ArticleCodeSuffix;
         public string CustomerArticleCode;
         public string Reference;
         public decimal? Quantity;

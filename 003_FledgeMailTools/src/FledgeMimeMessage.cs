@@ -156,15 +156,17 @@ namespace FledgeMailTools
         /// <summary>
         /// Een zakmethode tot uitlezing van de HTML- of tekstinhoud.
         /// </summary>
-        public string GetHtmlOrTextBody(bool suppressException)
+        /// <param name="onlyHtml">Alleen de HTML-inhoud, zonder terugval op de tekst.</param>
+        /// <param name="preferText">De tekstinhoud eerst; de HTML-inhoud wanneer die leeg is.</param>
+        public string GetHtmlOrTextBody(bool suppressException = false, bool onlyHtml = false, bool preferText = false)
         {
             string inhoud = null;
 
             try
             {
                 // HtmlBody is preferred unless empty or whitespace, in which case TextBody is
-                // used.
-                inhoud = string.IsNullOrWhiteSpace(this.HtmlBody) ? this.TextBody : this.HtmlBody;
+                // used; preferText turns that order round, onlyHtml reads HtmlBody alone.
+                inhoud = onlyHtml ? this.HtmlBody : (preferText && !string.IsNullOrWhiteSpace(this.TextBody)) ? this.TextBody : string.IsNullOrWhiteSpace(this.HtmlBody) ? this.TextBody : this.HtmlBody;
             }
             catch
             {
@@ -178,7 +180,7 @@ namespace FledgeMailTools
 
             // Second attempt at TextBody covers the case where the first read failed before
             // assigning.
-            if (string.IsNullOrWhiteSpace(inhoud))
+            if (string.IsNullOrWhiteSpace(inhoud) && !onlyHtml)
             {
                 try
                 {

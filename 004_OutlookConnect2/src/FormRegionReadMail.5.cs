@@ -154,7 +154,7 @@ namespace OutlookConnect2
             }
         }
 
-        private void VerwerkBijlagenKoppelen(Kdoc partialKdoc, List<EditableDocu> teKoppelenBijlagen, string dcat_code)
+        private void VerwerkBijlagenKoppelen(Kdoc partialKdoc, List<EditableDocu> teKoppelenBijlagen, string dcat_code = "")
         {
             List<Exception> koppelFouten = new List<Exception>();
             Helper.VulOmschrijvingenEnMemoMetEmailInfo(partialKdoc, currentFledgeMimeMessage.From.ToString(), currentFledgeMimeMessage.To.ToString(), currentFledgeMimeMessage.Cc.ToString(), currentFledgeMimeMessage.Subject, currentFledgeMimeMessage.GetHtmlOrTextBody());

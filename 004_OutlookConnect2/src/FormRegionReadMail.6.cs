@@ -10,7 +10,7 @@ namespace OutlookConnect2
 {
     partial class FormRegionReadMail
     {
-        private void VerwerkMailKoppelen(FledgeApiModels.Documents.Kdoc partialKdoc, string dcat_code, bool alsoSavePlaintextMailbody = false, int? maxRetries = null)
+        private void VerwerkMailKoppelen(FledgeApiModels.Documents.Kdoc partialKdoc, string dcat_code = "", bool alsoSavePlaintextMailbody = false, int? maxRetries = null)
         {
             List<Exception> exceptions = new List<Exception>();
 
@@ -221,7 +221,7 @@ namespace OutlookConnect2
                     System.Windows.Forms.Application.DoEvents(); // Meestal niet verplicht, maar toch doen vanwege mogelijk falen van de save hierboven
                     // The .eml is written after the link info is added to the MIME copy, so the
                     // stored file already contains its own link.
-                    currentFledgeMimeMessage.OpslaanAls(uploadFilePath, saveAlsKource: true);
+                    currentFledgeMimeMessage.OpslaanAls(uploadFilePath, stripUnsentHeader: true);
                     // The plain-text values are captured only on the new-upload path; they stay
                     // null otherwise, which makes the plain-text step a no-op.
                     plainTextMailBody = OutlookConnect.Common.Helper.StripHTML(currentFledgeMimeMessage.GetHtmlOrTextBody(preferText: true), "\r\n");

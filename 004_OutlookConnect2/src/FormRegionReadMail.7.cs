@@ -104,7 +104,7 @@ namespace OutlookConnect2
 
                         if(existingDart != null)
                         {
-                            found = vofr_dict.Values.Where(x => x.vofr_artikel == existingDart.Artcode).FirstOrDefault();
+                            found = vofr_dict.Values.Where(x => x.part_code == existingDart.part_code).FirstOrDefault();
                         }
                     }
 
@@ -121,10 +121,10 @@ namespace OutlookConnect2
                     }
                     if (found == null && debiteurArtikelen != null)
                     {
-                        var existingDart = debiteurArtikelen.Where(x => x.Artcode == baseFilename).OrderByDescending(x => x.ID).FirstOrDefault();
+                        var existingDart = debiteurArtikelen.Where(x => x.part_code == baseFilename).OrderByDescending(x => x.ID).FirstOrDefault();
                         if (existingDart != null)
                         {
-                            found = vofr_dict.Values.Where(x => x.vofr_artikel == existingDart.Artcode).FirstOrDefault();
+                            found = vofr_dict.Values.Where(x => x.part_code == existingDart.part_code).FirstOrDefault();
                         }
                     }
                     if (found == null)
@@ -163,10 +163,10 @@ namespace OutlookConnect2
                     }
                 }
             }
-            // Creates a line for each order line whose CreateVofrNumber is false. The bundle is
+            // Creates a line for each order line that is still new (IsNewLine). The bundle is
             // looked up by drawing number first and then by article code. With no match, the line
             // is created without files.
-            foreach (var orderLine in orderParseResult.OrderLines.Where(x => !x.CreateVofrNumber))
+            foreach (var orderLine in orderParseResult.OrderLines.Where(x => IsNewLine(x)))
             {
 
                 List<MimePart> attachment_bundle;

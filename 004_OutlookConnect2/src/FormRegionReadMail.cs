@@ -14,7 +14,6 @@ using OutlookConnect.Common;
 
 namespace OutlookConnect2
 {
-    [ToolboxItem(false)]
     internal partial class FormRegionReadMail : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         protected Microsoft.Office.Interop.Outlook.MailItem currentMailItem;

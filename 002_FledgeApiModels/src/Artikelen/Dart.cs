@@ -13,6 +13,11 @@ namespace FledgeApiModels.Artikelen
         public string dart_part { get; set; }
         public string part_code { get; set; }
         public int pdeb_deb_num { get; set; }
+        /// <summary>
+        /// Tekeningnummer van het artikel bij de klant.
+        /// </summary>
+        public string Teknr { get; set; }
+        public int ID { get; set; }
         public Dart()
         {
         }

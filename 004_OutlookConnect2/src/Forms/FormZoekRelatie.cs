@@ -4,6 +4,7 @@ using OutlookConnect2.Helpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace OutlookConnect2.Forms

@@ -8,6 +8,7 @@ namespace WebApiClient.Logic.ApiInfo
         Error = 0,
         OK = 1,   // Deze versie kan worden gebruikt.
         NewerVersionAvailable = 2,   // Er is een nieuwere versie beschikbaar, maar deze kan nog wel worden gebruikt.
-        TooOld = 3   // Deze versie kan niet meer worden gebruikt omdat er een nieuwere, verplichte versie is.
+        TooOld = 3,   // Deze versie kan niet meer worden gebruikt omdat er een nieuwere, verplichte versie is.
+        InfoOnly = 4   // Deze versie kan worden gebruikt; de server geeft alleen een informatiebericht mee.
     }
 }

@@ -11,7 +11,7 @@ namespace WebApiClient.Logic.Sys
         {
         }
 
-        public List<Plnk> ReadList(int? plnk_num, string plnk_iso_code)
+        public List<Plnk> ReadList(int? plnk_num, string plnk_iso_code = null)
         {
             string url = "/api/Plnk";
 
