@@ -22,17 +22,13 @@ using Newtonsoft.Json;
 using OutlookConnect2.Forms;
 using WebApiClient.Logic.Relatie;
 using FledgeApiModels.Relatie;
-using ProcessMail;
 using OutlookConnect.Common;
 using System.Drawing;
-using AtapiHelper;
-using FledgeApiModels.Queries;
 using WebApiClient.Logic.Documents;
 using FledgeApiModels.Artikelen;
 using WebApiClient.Logic.Orders;
 using WebApiClient.Logic.Artikelen;
 using WebApiClient.Logic.Sys;
-using WebApiClient.Logic.Queries;
 using OutlookConnect2.Helpers;
 using System.Diagnostics;
 

@@ -7,7 +7,6 @@ namespace OutlookConnect2
     using FledgeApiModels.Relatie;
     using FledgeApiModels.Sys;
     using FledgeMailTools;
-    using Microsoft.Office;
     using Microsoft.Office.Tools.Outlook;
     using MRG.Controls.UI;
     using MimeKit;
@@ -28,7 +27,6 @@ namespace OutlookConnect2
     using WebApiClient.Logic.Orders;
     using WebApiClient.Logic.Financieel;
     using WebApiClient.Logic.Documents;
-    using Office = Microsoft.Office.Core;
     using Outlook = Microsoft.Office.Interop.Outlook;
 
     internal partial class FormRegionReadMail

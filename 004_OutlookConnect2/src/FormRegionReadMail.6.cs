@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Outlook = Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools.Outlook;
-using Microsoft.Office.Tools;
 
 namespace OutlookConnect2
 {

@@ -10,7 +10,7 @@ using System.Diagnostics;
 using WebApiClient.Logic.Documents;
 using OutlookConnect2.UserControls;
 using FledgeApiModels.Documents;
-using WebApiClient.Logic.Relaties;
+using WebApiClient.Logic.Relatie;
 using MRG.Controls.UI;
 using OutlookConnect2.Properties;
 using FledgeApiModels.Sys;
