@@ -19,6 +19,8 @@ namespace Microsoft.Office.Interop.Outlook
             explorer = new Explorer { CurrentFolder = session.GetDefaultFolder(OlDefaultFolders.olFolderInbox) };
         }
 
+        public NameSpace Session => session;
+
         public Inspectors Inspectors { get; } = new Inspectors();
 
         public Explorer ActiveExplorer() => explorer;

@@ -12,6 +12,8 @@ namespace Microsoft.Office.Interop.Outlook
     public class MailItem
     {
         private const string PR_TRANSPORT_MESSAGE_HEADERS = "http://schemas.microsoft.com/mapi/proptag/0x007D001E";
+        private const string PR_ACCESS = "http://schemas.microsoft.com/mapi/proptag/0x0FF40003";
+        private const int MAPI_ACCESS_MODIFY = 0x1, MAPI_ACCESS_READ = 0x2, MAPI_ACCESS_DELETE = 0x4;
         /// <summary>The header in the .eml that keeps BillingInformation.</summary>
         private const string BillingInformationHeader = "X-BillingInformation";
 
@@ -113,14 +115,24 @@ namespace Microsoft.Office.Interop.Outlook
             set { message.Headers[BillingInformationHeader] = value; Saved = false; }
         }
 
-        /// <summary>Gives the transport headers (one line per header) of a mail that was sent.</summary>
-        public PropertyAccessor PropertyAccessor => new PropertyAccessor(PR_TRANSPORT_MESSAGE_HEADERS, !Sent ? null :
-            string.Join("\r\n", message.Headers.Where(h => h.Field != BillingInformationHeader).Select(h => h.ToString())));
+        /// <summary>
+        /// Gives the transport headers (one line per header) of a mail that was sent, and the access
+        /// rights: read only when its file is read-only, else also modify and delete.
+        /// </summary>
+        public PropertyAccessor PropertyAccessor => new PropertyAccessor(new Dictionary<string, object>
+        {
+            [PR_TRANSPORT_MESSAGE_HEADERS] = !Sent ? null :
+                string.Join("\r\n", message.Headers.Where(h => h.Field != BillingInformationHeader).Select(h => h.ToString())),
+            [PR_ACCESS] = Sent && File.GetAttributes(path).HasFlag(FileAttributes.ReadOnly)
+                ? MAPI_ACCESS_READ : MAPI_ACCESS_MODIFY | MAPI_ACCESS_READ | MAPI_ACCESS_DELETE
+        });
 
-        /// <summary>Writes the mail, BillingInformation included, back to its .eml file.</summary>
+        /// <summary>Writes the mail, BillingInformation included, back to its .eml file, in the file's own line ends.</summary>
         public void Save()
         {
-            message.WriteTo(path);
+            FormatOptions format = FormatOptions.Default.Clone();
+            format.NewLineFormat = File.ReadAllText(path).Contains("\r\n") ? NewLineFormat.Dos : NewLineFormat.Unix;
+            message.WriteTo(format, path);
             Saved = true;
         }
 

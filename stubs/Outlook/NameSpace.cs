@@ -1,5 +1,6 @@
 // Stand-in for Outlook's object model: the session, its mailboxes (stores) and their folders of .eml files.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -52,7 +53,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Stores : OutlookCollection<Store>
     {
-        internal Stores(System.Collections.Generic.IEnumerable<Store> stores) : base(stores)
+        internal Stores(IEnumerable<Store> stores) : base(stores)
         {
         }
     }
@@ -83,7 +84,7 @@ namespace Microsoft.Office.Interop.Outlook
 
         public OlExchangeStoreType ExchangeStoreType { get; }
 
-        public PropertyAccessor PropertyAccessor => new PropertyAccessor(PR_SMTP_ADDRESS, DisplayName);
+        public PropertyAccessor PropertyAccessor => new PropertyAccessor(new Dictionary<string, object> { [PR_SMTP_ADDRESS] = DisplayName });
 
         public MAPIFolder GetDefaultFolder(OlDefaultFolders folderType) =>
             folderType == OlDefaultFolders.olFolderInbox ? inbox : sentItems;
@@ -120,7 +121,7 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Items : OutlookCollection<MailItem>
     {
-        internal Items(System.Collections.Generic.IEnumerable<MailItem> items) : base(items)
+        internal Items(IEnumerable<MailItem> items) : base(items)
         {
         }
     }

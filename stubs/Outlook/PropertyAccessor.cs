@@ -1,22 +1,22 @@
-// Stand-in for Outlook's object model: reads the one MAPI property its owner gives.
+// Stand-in for Outlook's object model: reads the MAPI properties its owner gives.
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.Outlook
 {
     public class PropertyAccessor
     {
-        private readonly string schemaName;
-        private readonly object value;
+        private readonly IDictionary<string, object> properties;
 
-        internal PropertyAccessor(string schemaName, object value)
+        /// <summary>properties: value by schema name; a null value is a property the item does not have.</summary>
+        internal PropertyAccessor(IDictionary<string, object> properties)
         {
-            this.schemaName = schemaName;
-            this.value = value;
+            this.properties = properties;
         }
 
         public object GetProperty(string SchemaName)
         {
-            if (SchemaName != schemaName || value == null)
+            if (!properties.TryGetValue(SchemaName, out object value) || value == null)
             {
                 throw new COMException("The property \"" + SchemaName + "\" is unknown or cannot be found.");
             }
