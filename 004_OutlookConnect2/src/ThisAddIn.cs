@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using WebApiClient;
 using WebApiClient.Logic.ApiInfo;
 using WebApiClient.Logic.Documents;
@@ -70,6 +71,8 @@ namespace OutlookConnect2
                 {
                     Logger.Log("OutlookConnect2 initialiseren...");
                     outlookNameSpace = outlookNameSpace ?? Application.GetNamespace("MAPI");
+                    Application.Inspectors.NewInspector -= Inspectors_NewInspector;
+                    Application.Inspectors.NewInspector += Inspectors_NewInspector;
                     myEmailAddress = outlookNameSpace.CurrentUser?.Address;
                     MailboxHandtekeningen = String.IsNullOrWhiteSpace(Properties.Settings.Default.Signatures) ? null : JsonConvert.DeserializeObject<List<MailboxHandtekening>>(Properties.Settings.Default.Signatures);
 
@@ -191,6 +194,43 @@ namespace OutlookConnect2
         public string DocumentCategorieVoorInkoopfacturen(int admi_num)
         {
             return GetIniString("DocumentCategorieInkoopfacturen_" + admi_num, "");
+        }
+
+        #endregion
+
+        #region Handtekeningen
+
+        /// <summary>
+        /// Een nieuwe mail of een antwoord vanuit een gedeelde mailbox krijgt de handtekening die in FormSignatures voor die mailbox gekozen is.
+        /// </summary>
+        private void Inspectors_NewInspector(Outlook.Inspector inspector)
+        {
+            try
+            {
+                Outlook.MailItem mailItem = inspector.CurrentItem as Outlook.MailItem;
+                Outlook.Folder folder = mailItem?.Parent as Outlook.Folder;
+                if (mailItem == null || mailItem.Sent || folder == null || MailboxHandtekeningen == null
+                    || !OutlookHelper.TryGetSmtpAddress(folder.Store, out string mailboxAdres))
+                {
+                    return;
+                }
+                MailboxHandtekening handtekening = MailboxHandtekeningen.FirstOrDefault(h => h.EmailAdres == mailboxAdres);
+                bool isAntwoord = Regex.IsMatch(mailItem.Subject ?? "", @"^\s*(RE|FW|FWD|AW|WG|Antw|Doorst)\s*:", RegexOptions.IgnoreCase);
+                string naam = isAntwoord ? handtekening?.SignatureReply : handtekening?.SignatureNew;
+                string bestand = String.IsNullOrWhiteSpace(naam) ? null : Path.Combine(OutlookHelper.GetOutlookSignaturesDirectory(), naam + ".htm");
+                if (bestand == null || !File.Exists(bestand))
+                {
+                    return;
+                }
+                string html = mailItem.HTMLBody ?? "";
+                Match body = Regex.Match(html, @"<body[^>]*>", RegexOptions.IgnoreCase);
+                int positie = body.Success ? body.Index + body.Length : 0;
+                mailItem.HTMLBody = html.Insert(positie, File.ReadAllText(bestand));
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex);
+            }
         }
 
         #endregion

@@ -107,7 +107,7 @@ namespace Microsoft.Office.Interop.Outlook
         public string StoreID => Store.StoreID;
 
         /// <summary>The mails of the folder, read from its .eml files.</summary>
-        public Items Items => new Items(Directory.GetFiles(Path.Combine(Store.Path, Name), "*.eml")
+        public Items Items => new Items((Folder)this, Directory.GetFiles(Path.Combine(Store.Path, Name), "*.eml")
             .OrderBy(f => f, StringComparer.Ordinal).Select(f => new MailItem((Folder)this, f)));
     }
 
@@ -121,8 +121,14 @@ namespace Microsoft.Office.Interop.Outlook
 
     public class Items : OutlookCollection<MailItem>
     {
-        internal Items(IEnumerable<MailItem> items) : base(items)
+        private readonly Folder folder;
+
+        internal Items(Folder folder, IEnumerable<MailItem> items) : base(items)
         {
+            this.folder = folder;
         }
+
+        /// <summary>A new, unsent mail started from this folder (so from its mailbox).</summary>
+        public MailItem Add(object type) => new MailItem(folder, new MimeKit.MimeMessage());
     }
 }
