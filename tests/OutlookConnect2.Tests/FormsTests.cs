@@ -1,0 +1,127 @@
+using FledgeApiModels.Documents;
+using OutlookConnect2.Forms;
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+using Outlook = Microsoft.Office.Interop.Outlook;
+
+namespace OutlookConnect2.Tests
+{
+    public class FormsTests
+    {
+        private static T Control<T>(Form form, string naam) where T : Control
+        {
+            return (T)form.Controls.Find(naam, true).Single();
+        }
+
+        /// <summary>
+        /// Clicks the button while a timer closes the message box it raises; returns that box's
+        /// caption (null when none appeared).
+        /// </summary>
+        private static string KlikMetMelding(Form form, string button)
+        {
+            string melding = null;
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
+                if (box != null)
+                {
+                    melding = box.Text;
+                    box.Close();
+                }
+            };
+            timer.Start();
+            Control<Button>(form, button).PerformClick();
+            timer.Stop();
+            return melding;
+        }
+
+        [Fact]
+        public void KiesKoppelTarget_ZonderGerelateerdItem_AlleenRelatie()
+        {
+            using (var form = new FormKiesKoppelTarget("Relatie: 12", null))
+            {
+                form.Show();
+                Assert.False(Control<RadioButton>(form, "radioButtonGerelateerd").Enabled);
+                Assert.False(Control<RadioButton>(form, "radioButtonBeide").Enabled);
+                Control<Button>(form, "buttonOK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(FormKiesKoppelTarget.KiesKoppelState.KiesRelatie, form.RadioState);
+            }
+        }
+
+        [Fact]
+        public void SendError_RapportBevatElkeMelding()
+        {
+            var fouten = new List<Exception> { new ArgumentException("eerste fout"), new InvalidOperationException("tweede fout") };
+            using (var form = new FormSendError(fouten))
+            {
+                string rapport = Control<TextBox>(form, "textBoxRapport").Text;
+                Assert.Contains("eerste fout", rapport);
+                Assert.Contains("tweede fout", rapport);
+                Assert.Contains(typeof(InvalidOperationException).FullName, rapport);
+            }
+        }
+
+        [Fact]
+        public void Configuratie_RetryNaWijziging_LeegAdresGeweigerd()
+        {
+            string oud = Properties.Settings.Default.ApiURL;
+            try
+            {
+                using (var form = new FormConfiguratie(false))
+                {
+                    form.Show();
+                    var adres = Control<TextBox>(form, "textBoxApiURL");
+                    adres.Text = " ";
+                    Assert.NotNull(KlikMetMelding(form, "buttonOK"));
+                    Assert.Equal(DialogResult.None, form.DialogResult);
+                    Assert.True(form.Visible);
+
+                    adres.Text = oud + "/nieuw";
+                    Assert.Null(KlikMetMelding(form, "buttonOK"));
+                    Assert.Equal(DialogResult.Retry, form.DialogResult);
+                    Assert.Equal(oud + "/nieuw", Properties.Settings.Default.ApiURL);
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.ApiURL = oud;
+                Properties.Settings.Default.Save();
+            }
+        }
+
+        [Fact]
+        public void Bijlagen_AangevinkteBijlageMetIndexEnUniekPad()
+        {
+            string upload = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(upload + "prel");
+            File.WriteAllText(upload + "prel" + Path.DirectorySeparatorChar + "b.pdf", "bezet");
+            Globals.ThisAddIn = new ThisAddIn { UploadDir = upload };
+            var mail = new Outlook.MailItem();
+            mail.Attachments.Lijst.Add(new Outlook.Attachment { Index = 1, FileName = "a.txt" });
+            mail.Attachments.Lijst.Add(new Outlook.Attachment { Index = 2, FileName = "b.pdf" });
+
+            using (var form = new FormBijlagen(mail, new DisplayableKdoc { kdoc_gerelateerde_tabel = "prel", kdoc_inum_1 = 12 }, null))
+            {
+                form.Show();
+                Assert.NotNull(KlikMetMelding(form, "buttonOK"));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Control<CheckedListBox>(form, "checkedListBoxBijlagen").SetItemChecked(1, true);
+                Assert.Null(KlikMetMelding(form, "buttonOK"));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(FormKiesKoppelTarget.KiesKoppelState.KiesRelatie, form.RadioState);
+                EditableDocu bijlage = Assert.Single(form.TeKoppelenBijlagen);
+                Assert.Equal(2, bijlage.docu_num);
+                Assert.False(bijlage.UseMimeKit);
+                Assert.Equal("b.pdf", bijlage.docu_bestandsnaam);
+                Assert.Equal(Path.Combine(upload + "prel", "b_1.pdf"), bijlage.docu_rapport);
+            }
+        }
+    }
+}
