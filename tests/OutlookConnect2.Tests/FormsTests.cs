@@ -1,4 +1,5 @@
 using FledgeApiModels.Documents;
+using MimeKit;
 using OutlookConnect2.Forms;
 using System;
 using System.Collections.Generic;
@@ -98,15 +99,21 @@ namespace OutlookConnect2.Tests
         [Fact]
         public void Bijlagen_AangevinkteBijlageMetIndexEnUniekPad()
         {
-            string upload = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(upload + "prel");
-            File.WriteAllText(upload + "prel" + Path.DirectorySeparatorChar + "b.pdf", "bezet");
-            Globals.ThisAddIn = new ThisAddIn { UploadDir = upload };
-            var mail = new Outlook.MailItem();
-            mail.Attachments.Lijst.Add(new Outlook.Attachment { Index = 1, FileName = "a.txt" });
-            mail.Attachments.Lijst.Add(new Outlook.Attachment { Index = 2, FileName = "b.pdf" });
+            string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Path.Combine(dir, "ik@test.nl", "Inbox"));
+            var body = new BodyBuilder { TextBody = "zie bijlagen" };
+            body.Attachments.Add("a.txt", new byte[] { 1 });
+            body.Attachments.Add("b.pdf", new byte[] { 2 });
+            new MimeMessage { Body = body.ToMessageBody() }.WriteTo(Path.Combine(dir, "ik@test.nl", "Inbox", "x.eml"));
+            Outlook.MailItem mail = new Outlook.Application(dir, "ik@test.nl").GetNamespace("MAPI").GetItemFromID("Inbox/x.eml");
 
-            using (var form = new FormBijlagen(mail, new DisplayableKdoc { kdoc_gerelateerde_tabel = "prel", kdoc_inum_1 = 12 }, null))
+            var relatie = new DisplayableKdoc { kdoc_gerelateerde_tabel = "prel", kdoc_inum_1 = 12 };
+            Globals.ThisAddIn = new ThisAddIn { UploadDir = Path.Combine(dir, "upload") + Path.DirectorySeparatorChar };
+            string map = Globals.ThisAddIn.BepaalUploadDirUniverseel(relatie);
+            Directory.CreateDirectory(map);
+            File.WriteAllText(map + "b.pdf", "bezet");
+
+            using (var form = new FormBijlagen(mail, relatie, null))
             {
                 form.Show();
                 Assert.NotNull(KlikMetMelding(form, "buttonOK"));
@@ -120,7 +127,7 @@ namespace OutlookConnect2.Tests
                 Assert.Equal(2, bijlage.docu_num);
                 Assert.False(bijlage.UseMimeKit);
                 Assert.Equal("b.pdf", bijlage.docu_bestandsnaam);
-                Assert.Equal(Path.Combine(upload + "prel", "b_1.pdf"), bijlage.docu_rapport);
+                Assert.Equal(map + "b_1.pdf", bijlage.docu_rapport);
             }
         }
     }
