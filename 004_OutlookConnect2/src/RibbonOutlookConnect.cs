@@ -32,7 +32,6 @@ namespace OutlookConnect2
         {
             if (new FormConfiguratie(Globals.ThisAddIn.emailAccountIsBrateNex).ShowDialog() == System.Windows.Forms.DialogResult.Retry)
             {
-                Globals.ThisAddIn.ThisAddIn_Shutdown(this, System.EventArgs.Empty);
                 Globals.ThisAddIn.ThisAddIn_Startup(this, System.EventArgs.Empty);
             }
         }

@@ -108,7 +108,7 @@ namespace OutlookConnect2.Tests
             Outlook.MailItem mail = new Outlook.Application(dir, "ik@test.nl").GetNamespace("MAPI").GetItemFromID("Inbox/x.eml");
 
             var relatie = new DisplayableKdoc { kdoc_gerelateerde_tabel = "prel", kdoc_inum_1 = 12 };
-            Globals.ThisAddIn = new ThisAddIn { UploadDir = Path.Combine(dir, "upload") + Path.DirectorySeparatorChar };
+            new ThisAddIn { Setting_UploadDirDocumenten = Path.Combine(dir, "upload") };
             string map = Globals.ThisAddIn.BepaalUploadDirUniverseel(relatie);
             Directory.CreateDirectory(map);
             File.WriteAllText(map + "b.pdf", "bezet");

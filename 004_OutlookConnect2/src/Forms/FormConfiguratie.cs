@@ -52,6 +52,8 @@ namespace OutlookConnect2.Forms
                 Settings.Default.Wachtwoord = textBoxWachtwoord.Text;
                 Settings.Default.Save();
 
+                // De add-in is daarmee niet meer geïnitialiseerd; de aanroeper initialiseert opnieuw.
+                Globals.ThisAddIn.ThisAddIn_Shutdown(this, EventArgs.Empty);
                 DialogResult = DialogResult.Retry;
             }
             else
