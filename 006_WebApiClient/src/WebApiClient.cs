@@ -78,7 +78,6 @@ namespace WebApiClient
             handler.CheckCertificateRevocationList = false;
             ServicePointManager.CheckCertificateRevocationList = false;
 
-            handler.MaxConnectionsPerServer = 32;
             ServicePointManager.DefaultConnectionLimit = 32;
 
             HttpClient client = new HttpClient(handler);
@@ -190,7 +189,6 @@ namespace WebApiClient
                 handler.CheckCertificateRevocationList = false;
                 ServicePointManager.CheckCertificateRevocationList = false;
 
-                handler.MaxConnectionsPerServer = 32;
                 ServicePointManager.DefaultConnectionLimit = 32;
 
                 using (var client = new HttpClient(handler))
@@ -252,7 +250,6 @@ namespace WebApiClient
                 handler.CheckCertificateRevocationList = false;
                 ServicePointManager.CheckCertificateRevocationList = false;
 
-                handler.MaxConnectionsPerServer = 32;
                 ServicePointManager.DefaultConnectionLimit = 32;
 
                 using (var client = new HttpClient(handler))
@@ -309,7 +306,6 @@ namespace WebApiClient
                 handler.CheckCertificateRevocationList = false;
                 ServicePointManager.CheckCertificateRevocationList = false;
 
-                handler.MaxConnectionsPerServer = 32;
                 ServicePointManager.DefaultConnectionLimit = 32;
 
                 using (var client = new HttpClient(handler))
@@ -366,7 +362,6 @@ namespace WebApiClient
                 handler.CheckCertificateRevocationList = false;
                 ServicePointManager.CheckCertificateRevocationList = false;
 
-                handler.MaxConnectionsPerServer = 32;
                 ServicePointManager.DefaultConnectionLimit = 32;
 
                 using (var client = new HttpClient(handler))
