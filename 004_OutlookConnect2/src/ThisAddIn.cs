@@ -19,8 +19,9 @@ namespace OutlookConnect2
 {
     public partial class ThisAddIn
     {
-        // Instellingen van de add-in in de ini-instellingen van de server (per gebruiker)
-        const string IniSectie = "OUTLOOKCONNECT";
+        // Instellingen van de add-in in de ini-instellingen van de server: algemeen (ALG) of per gebruiker
+        const string IniSectie = "Mailkoppeling";
+        const string IniAlgemeen = "ALG";
 
         private readonly object initialisatieLock = new object();
         private OAuthToken apiToken;
@@ -103,14 +104,14 @@ namespace OutlookConnect2
                     administraties = new AdmiLogic(apiToken_accessToken, apiURL).ReadList() ?? new List<Admi>();
                     documentCategorieen = new DocuLogic(apiToken_accessToken, apiURL).GetWritableDcat() ?? new List<Dcat>();
 
-                    Setting_UploadDirDocumenten = GetIniString("UploadDirDocumenten", "");
-                    OrderInboxURL = GetIniString("OrderInboxURL", "");
+                    Setting_UploadDirDocumenten = GetIniString(IniAlgemeen, "UploadDirDocumenten", "");
+                    OrderInboxURL = GetIniString(IniAlgemeen, "OrderInboxURL", "");
                     orderInboxDeelnemer = GetIniBool("OrderInboxDeelnemer");
                     ToestaanMakenOfferte = GetIniBool("ToestaanMakenOfferte");
                     ToestaanMakenOrder = GetIniBool("ToestaanMakenOrder");
                     ToestaanMakenBoekingsvoorstelInkoopfactuur = GetIniBool("ToestaanMakenBoekingsvoorstelInkoopfactuur");
 
-                    string helpdeskDomein = GetIniString("HelpdeskDomein", "");
+                    string helpdeskDomein = GetIniString(IniAlgemeen, "HelpdeskEmailDomein", "");
                     emailAccountIsBrateNex = !String.IsNullOrWhiteSpace(helpdeskDomein) && myEmailAddress != null
                         && myEmailAddress.EndsWith("@" + helpdeskDomein, StringComparison.InvariantCultureIgnoreCase);
                 }
@@ -166,14 +167,14 @@ namespace OutlookConnect2
             return apiToken.access_token;
         }
 
-        private string GetIniString(string entry, string defaultWaarde)
+        private string GetIniString(string gebr_code, string entry, string defaultWaarde)
         {
-            return new InisLogic(GetApiAccessToken(), apiURL).GetString(inisCache, huidigeGebruiker?.gebr_code, IniSectie, entry, defaultWaarde);
+            return new InisLogic(GetApiAccessToken(), apiURL).GetString(inisCache, gebr_code, IniSectie, entry, defaultWaarde);
         }
 
         private bool GetIniBool(string entry)
         {
-            string waarde = GetIniString(entry, "0");
+            string waarde = GetIniString(huidigeGebruiker?.gebr_code, entry, "0");
             return waarde == "1" || String.Equals(waarde, "true", StringComparison.InvariantCultureIgnoreCase);
         }
 
@@ -187,13 +188,13 @@ namespace OutlookConnect2
         /// </summary>
         public string TerugvalArtikelVoorOfferteOfOrderRegels(int admi_num)
         {
-            string code = GetIniString("TerugvalArtikel_" + admi_num, "");
+            string code = GetIniString(IniAlgemeen, "TerugvalArtikel_" + admi_num, "");
             return String.IsNullOrWhiteSpace(code) ? null : code;
         }
 
         public string DocumentCategorieVoorInkoopfacturen(int admi_num)
         {
-            return GetIniString("DocumentCategorieInkoopfacturen_" + admi_num, "");
+            return GetIniString(IniAlgemeen, "DocumentCategorieInkoopfacturen_" + admi_num, "");
         }
 
         #endregion
