@@ -72,6 +72,7 @@ namespace OutlookConnect2.Tests
         public void Configuratie_RetryNaWijziging_LeegAdresGeweigerd()
         {
             string oud = Properties.Settings.Default.ApiURL;
+            new ThisAddIn();
             try
             {
                 using (var form = new FormConfiguratie(false))
