@@ -87,6 +87,8 @@ namespace OutlookConnect2
 
             bindingSourceKoppelRelatie.ResetBindings(false);
             bindingSourceAdministratie.DataSource = Globals.ThisAddIn.administraties;
+            // Mono zet de selectie van de combobox niet gelijk met de positie van de nieuwe lijst.
+            comboBoxAdministraties.SelectedIndex = bindingSourceAdministratie.Position;
             // A stored admi_num of 0 means no administration has been saved. A saved number that
             // no longer exists in the list is treated the same way. In both cases the selection
             // handler is called directly to pick and store a default.
