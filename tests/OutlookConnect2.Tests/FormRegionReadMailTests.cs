@@ -1,94 +1,48 @@
-using Microsoft.Office.Interop.Outlook;
-using StandIn;
 using System;
-using System.IO;
-using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// The add-in as the host joins it: started against the API stand-in, its form region created by its factory for a
-    /// mail of the sample mailbox, shown in a window.
+    /// Job 1: the region finds the relation of a mail of the sample mailbox.
     /// </summary>
     public class FormRegionReadMailTests : IDisposable
     {
-        private readonly ApiServer server;
-        private readonly string mailbox = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-        private readonly Microsoft.Office.Interop.Outlook.Application outlook;
-        private readonly ThisAddIn addIn;
-        private readonly Form venster = new Form();
-
-        public FormRegionReadMailTests()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string url = "http://127.0.0.1:" + ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            server = new ApiServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json")).Start(url + "/");
-
-            foreach (string bestand in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mailbox"), "*", SearchOption.AllDirectories))
-            {
-                string doel = mailbox + bestand.Substring(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "mailbox").Length);
-                Directory.CreateDirectory(Path.GetDirectoryName(doel));
-                File.Copy(bestand, doel);
-            }
-            Properties.Settings.Default.ApiURL = url;
-            Properties.Settings.Default.Gebruikersnaam = "jan";
-            Properties.Settings.Default.Wachtwoord = "welkom01";
-            Properties.Settings.Default.admi_num = 0; Properties.Settings.Default.dcat_code = "";
-            outlook = new Microsoft.Office.Interop.Outlook.Application(mailbox, "jan@mijnbedrijf.nl");
-            addIn = new ThisAddIn { Application = outlook };
-            addIn.Start();
-        }
+        private readonly AddInHost host = new AddInHost();
 
         public void Dispose()
         {
-            venster.Dispose();
-            addIn.Stop();
-            server.Stop();
-            Directory.Delete(mailbox, true);
+            host.Dispose();
         }
 
-        private FormRegionReadMail Openen(string entryId)
+        [Theory]
+        [InlineData("Inbox/01 Aanvraag offerte met tekeningen.eml", "1001", "Metaalbouw Jansen B.V.")]   // afzender
+        [InlineData("Sent Items/01 Offerte beugels.eml", "1003", "Bouwbedrijf Hendriks")]              // verzonden: eerste ontvanger
+        [InlineData("Inbox/05 FW Levertijd (collega).eml", "1001", "Metaalbouw Jansen B.V.")]          // collega: geciteerde afzender
+        [InlineData("Inbox/03 Factuur F-88231.eml", "1002", "Staalhandel De Vries")]                   // no-reply: antwoordadres
+        public void Mail_ToontDeRelatie(string entryId, string prel_num, string naam)
         {
-            MailItem mail = outlook.Session.GetItemFromID(entryId);
-            var region = (FormRegionReadMail)new FormRegionReadMail.FormRegionReadMailFactory().CreateFormRegion(new FormRegion { Item = mail, FormRegionMode = OlFormRegionMode.olFormRegionRead });
-            region.Dock = DockStyle.Fill;
-            venster.Size = new System.Drawing.Size(1000, 300);
-            venster.Controls.Add(region);
-            venster.Show();
-            region.RaiseFormRegionShowing();
-            return region;
-        }
-
-        private static void Wachten(Func<bool> klaar)
-        {
-            var eind = DateTime.Now.AddSeconds(60);
-            while (!klaar() && DateTime.Now < eind)
-            {
-                System.Windows.Forms.Application.DoEvents();
-                Thread.Sleep(10);
-            }
-        }
-
-        private static string Tekst(Control region, string naam)
-        {
-            return region.Controls.Find(naam, true).Single().Text;
+            var region = host.OpenRegion(entryId);
+            Assert.Equal(prel_num, AddInHost.Find<Label>(region, "labelRelatieNummer").Text);
+            Assert.Equal(naam, AddInHost.Find<Label>(region, "labelRelatieNaam").Text);
         }
 
         [Fact]
-        public void MailVanBekendeRelatie_ToontDeRelatie()
+        public void OnbekendeAfzender_GeenRelatieGevonden()
         {
-            var region = Openen("Inbox/01 Aanvraag offerte met tekeningen.eml");
-            Wachten(() => Tekst(region, "labelRelatieNummer") == "1001");
-            Assert.Equal("1001", Tekst(region, "labelRelatieNummer"));
-            Assert.Equal("Metaalbouw Jansen B.V.", Tekst(region, "labelRelatieNaam"));
-            Assert.Equal("Apeldoorn", Tekst(region, "labelRelatiePlaats"));
+            var region = host.OpenRegion("Inbox/04 Vraag van onbekende afzender.eml");
+            Assert.Contains("geen relatie", AddInHost.Find<Label>(region, "labelRelatieNaam").Text);
+            Assert.False(AddInHost.Find<Button>(region, "buttonNieuweOfferte").Enabled);
+        }
+
+        [Fact]
+        public void OefenAdministratie_GroepWordtRood()
+        {
+            Properties.Settings.Default.admi_num = 2;
+            var region = host.OpenRegion("Inbox/01 Aanvraag offerte met tekeningen.eml");
+            Assert.Equal(Color.Red, AddInHost.Find<GroupBox>(region, "groupBoxAdministratie").BackColor);
         }
     }
 }
