@@ -331,7 +331,7 @@ namespace OutlookConnect2
             {
                 try
                 {
-                    if (existsDocu_num == 0)
+                    if (existsDocu_num == 0 && alsoSavePlaintextMailbody)
                     {
                         // Failures in the plain-text copy are logged inside that method and never
                         // reach the exceptions list, so the main filing still counts as

@@ -206,7 +206,7 @@ namespace StandIn
         #endregion Server
 
         #region Gegevens
-        List<JObject> Tabel(string naam)
+        public List<JObject> Tabel(string naam)
         {
             if (!tabellen.ContainsKey(naam))
                 tabellen[naam] = new List<JObject>();
