@@ -75,6 +75,14 @@ namespace StandIn
         /// </summary>
         public List<string> Pushes { get; } = new List<string>();
 
+        /// <summary>
+        /// De records van een tabel zoals ze nu in het geheugen staan, als model (tabel op modelnaam).
+        /// </summary>
+        public List<T> Records<T>()
+        {
+            return Tabel(typeof(T).Name).Select(r => r.ToObject<T>()).ToList();
+        }
+
         public ApiServer(string dataBestand)
         {
             var data = JObject.Parse(File.ReadAllText(dataBestand));
