@@ -235,7 +235,8 @@ namespace OutlookConnect2.UserControls
 
         private TabPage TabOp(Point punt)
         {
-            return tabControlItems.TabPages.Cast<TabPage>().Where((t, i) => tabControlItems.GetTabRect(i).Contains(punt)).FirstOrDefault();
+            // Mono geeft de weggeschoven tabbladen links een rechthoek op x = -1, dus het laatste passende tabblad is het zichtbare.
+            return tabControlItems.TabPages.Cast<TabPage>().Where((t, i) => tabControlItems.GetTabRect(i).Contains(punt)).LastOrDefault();
         }
 
         private void Sorteren(object sender)
