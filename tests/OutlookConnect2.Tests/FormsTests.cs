@@ -19,26 +19,11 @@ namespace OutlookConnect2.Tests
         }
 
         /// <summary>
-        /// Clicks the button while a timer closes the message box it raises; returns that box's
-        /// caption (null when none appeared).
+        /// Clicks the button while the message box it raises is closed; returns that box's text (null when none appeared).
         /// </summary>
         private static string KlikMetMelding(Form form, string button)
         {
-            string melding = null;
-            var timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form);
-                if (box != null)
-                {
-                    melding = box.Text;
-                    box.Close();
-                }
-            };
-            timer.Start();
-            Control<Button>(form, button).PerformClick();
-            timer.Stop();
-            return melding;
+            return AddInHost.Klik(form, button).FirstOrDefault();
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace OutlookConnect2.Tests
             var region = host.OpenRegion("Inbox/02 Order PO-4711 (EDI).eml");
             Assert.Contains("Order aangemaakt: Yes No", AddInHost.Klik(region, "buttonNieuweOrder", Antwoord("Yes")));
             Assert.Equal(10001, host.Server.Records<Vorh>().Single(v => v.vorh_num == "24103").pdeb_deb_num);
-            Assert.Equal("vorh: mail.eml mail.txt", Bestanden("24103"));
+            Assert.Equal("vorh: mail.eml", Bestanden("24103"));
             Assert.Equal(new[] { "OpenVorhW/1/24103" }, host.Server.Pushes);
         }
 
@@ -58,7 +58,7 @@ namespace OutlookConnect2.Tests
             Assert.Contains("Offerte aangemaakt: Yes No", AddInHost.Klik(region, "buttonNieuweOfferte", Antwoord("Yes")));
             // PLT-10.pdf is read as order (its text holds article PLT-10); BRK-200 gets a line with its drawing.
             Assert.Equal("PLT-10/ /BRK-200", Regels());
-            Assert.Equal("vofh: mail.eml mail.txt PLT-10.pdf | vofr 2: BRK-200.dwg BRK-200.pdf", Bestanden("24003"));
+            Assert.Equal("vofh: mail.eml PLT-10.pdf | vofr 2: BRK-200.dwg BRK-200.pdf", Bestanden("24003"));
             Assert.Equal(new[] { "OpenVofhW/1/24003" }, host.Server.Pushes);
         }
 
@@ -73,7 +73,7 @@ namespace OutlookConnect2.Tests
             var region = host.OpenRegion(Mail(bijlagen.Split(',')));
             AddInHost.Klik(region, "buttonNieuweOfferte", Antwoord("No"));
             Assert.Equal(regels, Regels());
-            Assert.Equal(bestanden, Bestanden("24003").Replace(" mail.eml mail.txt", ""));
+            Assert.Equal(bestanden, Bestanden("24003").Replace(" mail.eml", ""));
             Assert.Empty(host.Server.Pushes);
         }
 
