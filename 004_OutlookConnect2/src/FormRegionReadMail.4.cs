@@ -386,7 +386,7 @@ namespace OutlookConnect2 {
             // 
             // comboBoxAdministraties
             // 
-            this.comboBoxAdministraties.DataBindings.Add(new System.Windows.Forms.Binding("SelectedItem", this.bindingSourceAdministratie, "admi_num", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            // Mono: een binding van SelectedItem aan admi_num zet elke keuze terug naar de eerste administratie (onder Windows doet die niets).
             this.comboBoxAdministraties.DataSource = this.bindingSourceAdministratie;
             this.comboBoxAdministraties.DisplayMember = "admi_naam";
             this.comboBoxAdministraties.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
