@@ -157,10 +157,9 @@ namespace Microsoft.Office.Interop.Outlook
                 "Subject: " + Subject
             };
             var body = new BodyBuilder { TextBody = "\r\n\r\n" + string.Join("\r\n", quoteHeader) + "\r\n\r\n" + Body };
-            if (message.HtmlBody != null)
-            {
-                body.HtmlBody = "<p></p>" + string.Join("<br>", quoteHeader.Select(WebUtility.HtmlEncode)) + "<br><br>" + message.HtmlBody;
-            }
+            // Like Outlook, the reply is HTML; a plain-text original is quoted as preformatted text.
+            body.HtmlBody = "<p></p>" + string.Join("<br>", quoteHeader.Select(WebUtility.HtmlEncode)) + "<br><br>"
+                + (message.HtmlBody ?? "<pre>" + WebUtility.HtmlEncode(Body) + "</pre>");
             reply.Body = body.ToMessageBody();
             return new MailItem(folder, reply);
         }
