@@ -58,7 +58,7 @@ namespace OutlookConnect2.Tests
             Directory.Delete(Mailbox, true);
         }
 
-        /// <summary>The region for a mail of the primary mailbox (or of storeId), shown in a window, once it is ready.</summary>
+        /// <summary>The region for a mail of the primary mailbox (or of storeId), shown in a window, once it is ready (or shows its error panel).</summary>
         public FormRegionReadMail OpenRegion(string entryId, string storeId = null)
         {
             MailItem mail = Outlook.Session.GetItemFromID(entryId, storeId);
@@ -69,7 +69,8 @@ namespace OutlookConnect2.Tests
             venster.Controls.Add(region);
             venster.Show();
             region.RaiseFormRegionShowing();
-            Wachten(() => Find<Control>(region, "labelLoading").Visible == false && Find<Control>(region, "labelRelatieNummer").Text != "relatienr");
+            Wachten(() => !Find<Control>(region, "panelConfigured").Visible
+                || Find<Control>(region, "labelLoading").Visible == false && Find<Control>(region, "labelRelatieNummer").Text != "relatienr");
             return region;
         }
 
@@ -95,6 +96,12 @@ namespace OutlookConnect2.Tests
         /// </summary>
         public static List<string> Klik(Control root, string button, Action<Form> beantwoord = null)
         {
+            return Klik(Find<Button>(root, button).PerformClick, beantwoord);
+        }
+
+        /// <summary>As Klik above, for a click that is not a button of a control, e.g. a ribbon button's PerformClick.</summary>
+        public static List<string> Klik(Action klik, Action<Form> beantwoord = null)
+        {
             var bekend = new HashSet<Form>(System.Windows.Forms.Application.OpenForms.Cast<Form>());
             var geopend = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
@@ -107,7 +114,7 @@ namespace OutlookConnect2.Tests
                 }
             };
             timer.Start();
-            Find<Button>(root, button).PerformClick();
+            klik();
             timer.Stop();
             return geopend;
         }

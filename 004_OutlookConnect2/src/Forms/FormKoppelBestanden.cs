@@ -119,6 +119,8 @@ namespace OutlookConnect2.Forms
                 this.panelError.Visible = false;
                 this.bindingSourceKoppelRelatie.ResetBindings(false);
                 this.bindingSourceAdministratie.DataSource = Globals.ThisAddIn.administraties;
+                // Mono zet de selectie van de combobox niet gelijk met de positie van de nieuwe lijst.
+                this.comboBoxAdministraties.SelectedIndex = this.bindingSourceAdministratie.Position;
                 if (Properties.Settings.Default.admi_num != 0)
                 {
                     if(Globals.ThisAddIn.administraties.Exists(admi => admi.admi_num == Properties.Settings.Default.admi_num))
