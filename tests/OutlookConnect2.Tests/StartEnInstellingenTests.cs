@@ -167,9 +167,10 @@ namespace OutlookConnect2.Tests
                     File.WriteAllText(bestand, "tekening");
                     typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AddInHost.Find<DataGridView>(form, "dataGridViewBestanden"),
                         new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bestand }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    var eerder = System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList();
                     AddInHost.Find<Button>(form, "buttonKoppelBijlagen").PerformClick();
 
-                    var meldingen = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Text == "Fledge").ToList();
+                    var meldingen = System.Windows.Forms.Application.OpenForms.Cast<Form>().Where(f => f.Text == "Fledge" && !eerder.Contains(f)).ToList();
                     var doelen = meldingen.Select(m => m.Controls[0].Text.Substring(m.Controls[0].Text.IndexOf("aan ") + 4)).ToList();
                     meldingen.ForEach(m => m.Close());
                     Assert.Equal(new[] { "Relatie: 1001", "Offerte: 24002" }, doelen);

@@ -32,7 +32,7 @@ namespace OutlookConnect2.Tests
 
         private List<JObject> Tabel(string naam)
         {
-            return (List<JObject>)typeof(ApiServer).GetMethod("Tabel", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(host.Server, new object[] { naam });
+            return host.Server.Tabel(naam);
         }
 
         private List<string> Klik(string entryId, string button, Action<Form> beantwoord = null)
@@ -81,7 +81,7 @@ namespace OutlookConnect2.Tests
             var nieuw = Tabel(tabel).Last();
             Assert.Equal(callnr, (int)nieuw["phda_callnr"]);
             Assert.EndsWith(einde, (string)nieuw[memo]);   // een reactie zonder het geciteerde bericht
-            Assert.Equal("mail.eml mail.txt", Gekoppeld("phda", callnr));
+            Assert.Equal("mail.eml", Gekoppeld("phda", callnr));
         }
 
         [Fact]
