@@ -53,6 +53,8 @@ namespace OutlookConnect2.Tests
         public void Dispose()
         {
             vensters.ForEach(v => v.Dispose());
+            // Under Mono a window closed while a message box is modal stays open (e.g. the add-in's notifications).
+            System.Windows.Forms.Application.OpenForms.Cast<Form>().ToList().ForEach(v => v.Dispose());
             AddIn.Stop();
             Server.Stop();
             Directory.Delete(Mailbox, true);
