@@ -42,6 +42,8 @@ namespace EDI2XML
             this.EDI_message_type = null;
             this.EDI_message_version = null;
             this.EDI_message_release = null;
+            this.EDIstructure = null;
+            this.EDIrecorddefs = null;
             // Default decimal mark until ReadEDI takes it from the UNA header or the reader's
             // default settings.
             this.EDI_DecimalNotification = '.';
@@ -184,7 +186,7 @@ namespace EDI2XML
 
             // Only indexes 0 to 2 are tried. Index 0 is skipped when it is UNA or UNB, index 1
             // when it is UNB after UNA. The first index not skipped must hold the structure's root
-            // tag at index 1 or 2; anything else throws, so BuildXML runs at most once.
+            // tag; anything else throws, so BuildXML runs at most once.
             for (int i=0; i < 3; i++) 
             {
                 // check if first segment is UNA, then start at second
@@ -202,7 +204,7 @@ namespace EDI2XML
                 // Index of the last segment; one lower when a trailing UNZ is present.
                 int endAtLine = preParsedEDI.Segments.Count -1;
 
-                if (i == 1 || i == 2)
+                if (i == 0 || i == 1 || i == 2)
                 {
                     if (startSegment.SegmentType == EDIstructure.EDI_structure.ID)
                     {   // check if structure matches

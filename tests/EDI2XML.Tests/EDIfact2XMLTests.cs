@@ -9,13 +9,13 @@ namespace EDI2XML.Tests
 {
     public class EDIfact2XMLTests
     {
-        private static EDIfact2XML Convert(string edi)
+        private static EDIfact2XML Convert(string edi, EDIfact2XML converter = null)
         {
             string path = Path.GetTempFileName();
             try
             {
                 File.WriteAllText(path, edi);
-                var converter = new EDIfact2XML();
+                converter = converter ?? new EDIfact2XML();
                 converter.ConvertToXML(path);
                 return converter;
             }
@@ -57,6 +57,31 @@ namespace EDI2XML.Tests
             Assert.Equal("2.5", (string)line.Element("PRI").Element("_5118"));
 
             Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", converter.GetXMLString());
+        }
+
+        [Fact]
+        public void ConvertToXML_MessageWithoutEnvelope()
+        {
+            var converter = Convert("UNH+1+ORDERS:D:96A:UN'BGM+220+PO123+9'UNT+3+1'");
+
+            Assert.Equal(new[] { "_0062", "_0065", "_0052", "_0054", "_0051", "BGM" }, converter.EdiXML.Root.Elements().Select(e => e.Name.LocalName));
+        }
+
+        [Fact]
+        public void ConvertToXML_SecondFileOfUnknownReleaseOnTheSameInstance_Fails()
+        {
+            var converter = Convert("UNB+UNOC:3+A+B+240101:1200+1'UNH+1+ORDERS:D:96A:UN'BGM+220+1'UNT+3+1'UNZ+1+1'");
+
+            var ex = Assert.ThrowsAny<Exception>(() => Convert("UNB+UNOC:3+A+B+240101:1200+2'UNH+1+ORDERS:D:97A:UN'BGM+220+2'UNT+3+1'UNZ+1+2'", converter));
+            Assert.Contains("Unknown structure of EDI file: D97A ORDERS", ex.Message);
+        }
+
+        [Fact]
+        public void RecordDefs_CodeListInPlaceOfTheLength()
+        {
+            var defs = new Versions.EDISpecs_RecordDefs("{\"BGM\": [[\"C002\", \"C\", [[\"1001\", \"C\", [\"COM\", \"ORD\"], \"AN\"], [\"1000\", \"C\", [35], \"AN\"]]]]}");
+
+            Assert.Equal(new[] { 0, 35 }, defs.EDI_recorddefs.EDItags.Single().Fields.Select(f => f.Length));
         }
 
         [Theory]

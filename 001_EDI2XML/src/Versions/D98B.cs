@@ -121,15 +121,14 @@ namespace EDI2XML.Versions
             EDISpecs_FieldModel EDIField = new EDISpecs_FieldModel();
             EDIField.FieldName = (string)arrElement[0];
             EDIField.MandatoryOrConditional = (string)arrElement[1];
-            // Length may be an integer or an array whose first element is taken as the length. Any
-            // other type gives 0.
+            // Length may be an integer or an array whose first element, when an integer, is taken
+            // as the length. Any other type, such as an array of codes, gives 0.
             if (arrElement[2].Type == JTokenType.Integer)
             {
                 EDIField.Length = (int)arrElement[2];
             }
-            else if (arrElement[2].Type == JTokenType.Array)
+            else if (arrElement[2].Type == JTokenType.Array && ((JArray)arrElement[2]).First?.Type == JTokenType.Integer)
             {
-                // The first element must be convertible to int, or this cast throws.
                 EDIField.Length = (int)((JArray)arrElement[2])[0];
             }
             else
