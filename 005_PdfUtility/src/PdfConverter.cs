@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using UglyToad.PdfPig;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.DocumentLayoutAnalysis.PageSegmenter;
@@ -50,17 +51,19 @@ namespace PdfUtility
          {
             p.StartInfo = processInfo;
             p.Start();
-            // The tool's output is read only after it has exited. This relies on its stdout and
-            // stderr output staying small enough not to fill the pipe buffers.
+            // Both outputs are read while the tool runs, so a full pipe buffer never blocks it
+            // before it exits.
+            Task<string> stdOutTask = p.StandardOutput.ReadToEndAsync();
+            Task<string> stdErrorTask = p.StandardError.ReadToEndAsync();
             p.WaitForExit();
 
-            string stdOut = p.StandardOutput.ReadToEnd();
+            string stdOut = stdOutTask.Result;
             if (!string.IsNullOrWhiteSpace(stdOut) && methodLogStdOut != null)
             {
                methodLogStdOut("PDF to text output:");
                methodLogStdOut(stdOut);
             }
-            string stdError = p.StandardError.ReadToEnd();
+            string stdError = stdErrorTask.Result;
             if (!string.IsNullOrWhiteSpace(stdError) && methodLogStdError != null)
             {
                methodLogStdError("PDF to text error:");

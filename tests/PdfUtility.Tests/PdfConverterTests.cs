@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using PdfUtility;
 using UglyToad.PdfPig.Content;
 using UglyToad.PdfPig.Core;
@@ -79,6 +82,30 @@ namespace PdfUtility.Tests
             {
                 File.Delete(pad);
                 File.Delete(bezet);
+            }
+        }
+
+        [Fact]
+        public void PdfToText_OLD_BeschadigdePdfMetVeelWaarschuwingen()
+        {
+            // Elke onbekende operator op de pagina geeft een regel op stderr, samen meer dan een pipe vasthoudt.
+            string inhoud = "BT /F1 12 Tf 72 712 Td (Hallo) Tj ET" + string.Concat(Enumerable.Repeat(" xx", 5000));
+            string pad = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            File.WriteAllText(pad, "%PDF-1.4\n1 0 obj<</Type/Catalog/Pages 2 0 R>>endobj\n2 0 obj<</Type/Pages/Kids[3 0 R]/Count 1>>endobj\n" +
+                "3 0 obj<</Type/Page/Parent 2 0 R/MediaBox[0 0 595 842]/Contents 4 0 R/Resources<</Font<</F1<</Type/Font/Subtype/Type1/BaseFont/Helvetica>>>>>>>>endobj\n" +
+                "4 0 obj<</Length " + inhoud.Length + ">>stream\n" + inhoud + "\nendstream endobj\ntrailer<</Root 1 0 R>>\n%%EOF\n");
+            var fouten = new List<string>();
+            try
+            {
+                var taak = Task.Run(() => new PdfConverter(AppDomain.CurrentDomain.BaseDirectory).PdfToText_OLD(pad, null, fouten.Add));
+
+                Assert.True(taak.Wait(TimeSpan.FromSeconds(60)));
+                Assert.Contains("Hallo", taak.Result);
+                Assert.Contains("Unknown operator 'xx'", fouten[1]);
+            }
+            finally
+            {
+                File.Delete(pad);
             }
         }
 
