@@ -38,7 +38,7 @@ namespace FledgeApiModels.Relatie
                 }
                 if (!string.IsNullOrWhiteSpace(pknp_naampers_2))
                 {
-                    ret = ret + " " + pknp_naampers_2.Trim();
+                    ret = (ret + " " + pknp_naampers_2.Trim()).TrimStart();
                 }
                 // Each prefix is prepended, so the later statements put their parts further to the
                 // front; reordering them changes the word order.
@@ -56,7 +56,7 @@ namespace FledgeApiModels.Relatie
                     ret = pknp_voorltrs.Trim() + " " + ret;
                 }
                 // Returns an empty string, not null, when every part is blank.
-                return ret;
+                return ret.TrimEnd();
             }
         }
     }
