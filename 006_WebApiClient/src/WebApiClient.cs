@@ -65,7 +65,7 @@ namespace WebApiClient
         {
             HttpStatusCode status = HttpStatusCode.ServiceUnavailable;
 
-            var handler = new WebRequestHandler();
+            using var handler = new WebRequestHandler();
             // ServicePointManager settings are process-wide. Every call here replaces them for all
             // requests in the AppDomain, not just this client. Both callbacks accept a certificate
             // only when there are no policy errors.
@@ -80,12 +80,12 @@ namespace WebApiClient
 
             ServicePointManager.DefaultConnectionLimit = 32;
 
-            HttpClient client = new HttpClient(handler);
+            using HttpClient client = new HttpClient(handler);
 
             SetUserAgent(client);
 
-            // Form-encoded body for the OAuth password grant. The same content object is sent
-            // again on each retry.
+            // Form-encoded body for the OAuth password grant. HttpClient disposes a sent content,
+            // so each retry sends a new one.
             var pairs = new List<KeyValuePair<string, string>>
                 {
                     new KeyValuePair<string, string>( "grant_type", "password" ),
@@ -106,9 +106,11 @@ namespace WebApiClient
                 {
                     tryCounter--;
 
-                    response = client.PostAsync(host + tokenEndpoint, content).Result;
-                    resultContent = response.Content.ReadAsStringAsync().Result;
-                    status = response.StatusCode;
+                    using (response = client.PostAsync(host + tokenEndpoint, content).Result)
+                    {
+                        resultContent = response.Content.ReadAsStringAsync().Result;
+                        status = response.StatusCode;
+                    }
 
                     tryCounter = 0; // maak op dit moment deze loop stuk
                 }
@@ -117,6 +119,7 @@ namespace WebApiClient
                     Common.Logger.LogError(exc);
                     // The logged number is the attempts still remaining after this failure.
                     Common.Logger.Log(String.Format("HttpClient GetToken exception, probeer nog {0} keer...", tryCounter));
+                    content = new FormUrlEncodedContent(pairs);
 
                     if (tryCounter <= 0)
                         throw;

@@ -24,10 +24,10 @@ namespace WebApiClient.Helper
             // Check whether the source has that property and the target property can be written to, if so then set the value
             foreach (PropertyInfo pi in targetProperties)
             {
-                // Source properties are looked up by name only and are not checked for
-                // readability.
+                // Source properties are looked up by name; only a readable one whose type fits the
+                // target property is copied.
                 PropertyInfo sourceProperty = sourceType.GetProperty(pi.Name);
-                if (sourceProperty != null && pi.CanWrite)
+                if (sourceProperty != null && sourceProperty.CanRead && pi.CanWrite && pi.PropertyType.IsAssignableFrom(sourceProperty.PropertyType))
                 {
                     pi.SetValue(target, sourceProperty.GetValue(source, null), null);
                 }

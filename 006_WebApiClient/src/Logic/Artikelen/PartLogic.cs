@@ -55,7 +55,7 @@ namespace WebApiClient.Logic.Artikelen
             // Artikel op basis van 'zoekString'
             if (!string.IsNullOrWhiteSpace(dart_part_like))
             {
-                api_GetPath += $"&dart_part_like={dart_part_like}";
+                api_GetPath += $"&dart_part_like={Uri.EscapeDataString(dart_part_like)}";
             }
 
             HttpStatusCode httpStatusCode = GetFromApi<List<Dart>>(api_GetPath, out List<Dart> dartList);
