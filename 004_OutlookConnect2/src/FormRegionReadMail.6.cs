@@ -430,9 +430,9 @@ namespace OutlookConnect2
                 doc.docu_rapport = uploadDirUniverseel + doc.docu_bestandsnaam;
                 int conflictTeller = 1;
                 // A name clash adds _1, _2 and so on before the extension, e.g. scan.pdf becomes
-                // scan_1.pdf, then scan_2.pdf. This checks only files on disk, so two attachments
-                // in this batch with the same name can both get the same path.
-                while (System.IO.File.Exists(doc.docu_rapport))
+                // scan_1.pdf, then scan_2.pdf. A path given to an earlier attachment of this batch
+                // counts as taken, so two attachments with the same name get different paths.
+                while (System.IO.File.Exists(doc.docu_rapport) || BijlagenNaarFinaleLocatieTeKopieren.TakeWhile(eerder => eerder != doc).Any(eerder => eerder.docu_rapport == doc.docu_rapport))
                 {
                     doc.docu_rapport = System.IO.Path.Combine(uploadDirUniverseel, 
                         System.IO.Path.GetFileNameWithoutExtension(doc.docu_bestandsnaam) + "_" + conflictTeller.ToString() 

@@ -28,7 +28,7 @@ namespace OutlookConnect2
 
             var pdf_tek_attachment_bundles = MaakAttachmentBundels(theMail, algExtensies, tekExtensies);
             // Names starting with a digit come first, then the rest alphabetically.
-            foreach (var baseFilename in pdf_tek_attachment_bundles.Keys.OrderByDescending(x => char.IsNumber(x, 0)).ThenBy(x => x))
+            foreach (var baseFilename in pdf_tek_attachment_bundles.Keys.OrderByDescending(x => x.Length > 0 && char.IsNumber(x, 0)).ThenBy(x => x))
             {
                 if (AttachmentBundleBelongsToHeader(pdf_tek_attachment_bundles, baseFilename, algExtensies, tekExtensies))
                 {
@@ -45,6 +45,7 @@ namespace OutlookConnect2
             foreach(var orderLine in orderParseResult.OrderLines)
             {
                 var maakRegel = MaakOfferteRegel(admi_num, vofh_num, orderLine.Drawing, null, orderLine);
+                if (maakRegel == null) continue;
                 vofr_dict[maakRegel.vofr_num] = maakRegel;
                 // Records the created line so that later lookups by drawing or article code can
                 // find it in vofr_dict.
@@ -95,7 +96,7 @@ namespace OutlookConnect2
 
                     if(found == null)
                     {
-                        found = vofr_dict.Values.Where(x => x.vofr_oms_1.Contains(baseFilename)).FirstOrDefault();
+                        found = vofr_dict.Values.Where(x => x.vofr_oms_1 != null && x.vofr_oms_1.Contains(baseFilename)).FirstOrDefault();
                     }
 
                     if (found == null && debiteurArtikelen != null)
@@ -112,12 +113,12 @@ namespace OutlookConnect2
                     {
                         // When several lines contain the name, the newest line (highest vofr_num)
                         // gets the files.
-                        found = vofr_dict.Values.Where(x => x.vofr_oms_3.Contains(baseFilename)).OrderByDescending(x => x.vofr_num).FirstOrDefault();
+                        found = vofr_dict.Values.Where(x => x.vofr_oms_3 != null && x.vofr_oms_3.Contains(baseFilename)).OrderByDescending(x => x.vofr_num).FirstOrDefault();
                     }
 
                     if (found == null)
                     {
-                        found = vofr_dict.Values.Where(x => x.vofr_bestelkode.Contains(baseFilename)).OrderByDescending(x => x.vofr_num).FirstOrDefault();
+                        found = vofr_dict.Values.Where(x => x.vofr_bestelkode != null && x.vofr_bestelkode.Contains(baseFilename)).OrderByDescending(x => x.vofr_num).FirstOrDefault();
                     }
                     if (found == null && debiteurArtikelen != null)
                     {
@@ -183,6 +184,7 @@ namespace OutlookConnect2
                     attachment_bundle = new List<MimePart>();
                 }
                 var maakRegel = MaakOfferteRegel(admi_num, vofh_num, orderLine.Drawing, attachment_bundle, orderLine);
+                if (maakRegel == null) continue;
                 vofr_dict[maakRegel.vofr_num] = maakRegel;
             }
             return vofr_dict;
@@ -268,7 +270,7 @@ namespace OutlookConnect2
             {
                 foreach (var pdf in pdf_tek_attachment_bundles[baseFilename].Where(attachment => Path.GetExtension(attachment.FileName).ToLower() == ".pdf"))
                 {
-                    thisBundleIsCadDrawing = PdfAttachmentIsCadDrawing(pdf);
+                    thisBundleIsCadDrawing |= PdfAttachmentIsCadDrawing(pdf);
                     if (thisBundleIsCadDrawing)
                     {
                         tekIsAttached = false;

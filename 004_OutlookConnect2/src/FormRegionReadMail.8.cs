@@ -71,8 +71,9 @@ namespace OutlookConnect2
 				var i = 1;
 				// Each clash tries name_1, name_2 and so on until a free path is found, e.g.
 				// offerte.pdf becomes offerte_1.pdf, then offerte_2.pdf; the stored
-				// docu_bestandsnaam keeps the original name.
-				while (File.Exists(bijlage.docu_rapport))
+				// docu_bestandsnaam keeps the original name. A path given to an earlier attachment
+				// of this batch counts as taken.
+				while (File.Exists(bijlage.docu_rapport) || editableDocuments.TakeWhile(eerder => eerder != bijlage).Any(eerder => eerder.docu_rapport == bijlage.docu_rapport))
 				{
 					//Er bestaat al een bestand met die naam, hernoem het bestand
 					bijlage.docu_rapport = Path.Combine(db_rapport_dir,

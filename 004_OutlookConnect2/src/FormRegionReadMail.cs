@@ -281,8 +281,8 @@ namespace OutlookConnect2
                         this.emailRichting = BepaalEmailRichting_Headers(headers, VerzondenOfOntvangen.Ontvangen);
                     }
                 }
-                else if (Globals.ThisAddIn.Application.ActiveExplorer() != null
-                    || Globals.ThisAddIn.Application != null)
+                else if (Globals.ThisAddIn.Application != null
+                    && Globals.ThisAddIn.Application.ActiveExplorer() != null)
                 {
                     // Bepaal op de directory
                     Outlook.NameSpace outlookNamespace = Globals.ThisAddIn.Application.GetNamespace("MAPI");
@@ -310,8 +310,9 @@ namespace OutlookConnect2
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Logger.LogError(ex);
             }
         }
 

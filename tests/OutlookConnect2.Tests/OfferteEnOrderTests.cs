@@ -68,6 +68,11 @@ namespace OutlookConnect2.Tests
             "PLT-10/ BRK-200/ MJ-9999/BRK-200", "vofh: PO-4711.edi PO-4711.pdf | vofr 3: BRK-200.dwg BRK-200.pdf")]
         // Zonder CAD-bestand in de mail zijn de PDF's de order: regels via de debiteurartikelen, de PDF's aan de kop.
         [InlineData("PLT-10.pdf,BRK-200.pdf", "PLT-10/ BRK-200/", "vofh: BRK-200.pdf PLT-10.pdf")]
+        // Een bijlage die na het weghalen van "PurchaseOrder" geen naam overhoudt, hoort bij de kop.
+        [InlineData("PLT-10.pdf=PurchaseOrder.pdf,BRK-200.pdf,BRK-200.dwg", "PLT-10/ /BRK-200", "vofh: PurchaseOrder.pdf | vofr 2: BRK-200.dwg BRK-200.pdf")]
+        // Een PDF uit een CAD-programma maakt zijn bundel een tekening, ook met een gewone PDF van dezelfde naam erna.
+        [InlineData("BRK-200.pdf=4711.pdf=AUTOCAD,PLT-10.pdf=PurchaseOrder 4711.pdf,BRK-200.pdf,BRK-200.dwg", "PLT-10/ /4711 /BRK-200",
+            "vofh: | vofr 2: 4711.pdf PurchaseOrder 4711.pdf | vofr 3: BRK-200.dwg BRK-200.pdf")]
         public void NieuweOfferte_RegelsEnBestanden(string bijlagen, string regels, string bestanden)
         {
             var region = host.OpenRegion(Mail(bijlagen.Split(',')));
@@ -117,7 +122,10 @@ namespace OutlookConnect2.Tests
                 .Select(g => g.Key + ": " + string.Join(" ", g.Select(k => docus[k.docu_num]).OrderBy(n => n))));
         }
 
-        /// <summary>A mail from the relation in the inbox, with attachments of the sample mails ("name" or "name=new name").</summary>
+        /// <summary>
+        /// A mail from the relation in the inbox, with attachments of the sample mails ("name", "name=new name", or
+        /// "name=new name=program" for a PDF made by that program).
+        /// </summary>
         private string Mail(params string[] bijlagen)
         {
             string inbox = Path.Combine(host.Mailbox, "jan@mijnbedrijf.nl", "Inbox");
@@ -125,7 +133,15 @@ namespace OutlookConnect2.Tests
             foreach (var namen in bijlagen.Select(b => b.Split('=')))
             {
                 var bijlage = Directory.GetFiles(inbox, "0*.eml").SelectMany(m => MimeMessage.Load(m).Attachments.OfType<MimePart>()).First(b => b.FileName == namen[0]);
-                bijlage.FileName = namen.Last();
+                bijlage.FileName = namen[Math.Min(1, namen.Length - 1)];
+                if (namen.Length > 2)
+                {
+                    var inhoud = new MemoryStream();
+                    bijlage.Content.DecodeTo(inhoud);
+                    var maker = System.Text.Encoding.ASCII.GetBytes("/Creator (" + namen[2] + ")\n");
+                    inhoud.Write(maker, 0, maker.Length);
+                    bijlage.Content = new MimeContent(new MemoryStream(inhoud.ToArray()));
+                }
                 body.Add(bijlage);
             }
             new MimeMessage(new[] { new MailboxAddress("Piet Jansen", "inkoop@metaalbouw-jansen.nl") }, new[] { new MailboxAddress("Jan", "jan@mijnbedrijf.nl") }, "Order", body)

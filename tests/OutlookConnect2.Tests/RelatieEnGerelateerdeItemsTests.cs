@@ -3,6 +3,8 @@ using OutlookConnect2.Forms;
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using WebApiClient.Logic.Relatie;
@@ -97,6 +99,27 @@ namespace OutlookConnect2.Tests
 
                 Assert.True(DateTime.Now - begin >= TimeSpan.FromMilliseconds(600));
                 Assert.Equal(prel_nums, string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => ((Prel)r.DataBoundItem).prel_num)));
+            }
+        }
+
+        [Fact]
+        public void RelatieZoeken_ApiOnbereikbaar_StoptHetZoekenZonderRelaties()
+        {
+            var vrij = new TcpListener(IPAddress.Loopback, 0);
+            vrij.Start();
+            Globals.ThisAddIn.apiURL = "http://127.0.0.1:" + ((IPEndPoint)vrij.LocalEndpoint).Port;
+            vrij.Stop();
+            using (var venster = new FormZoekRelatie())
+            {
+                venster.Show();
+                var animatie = AddInHost.Find<Control>(venster, "loadingCircleZoek");
+                var begin = DateTime.Now;
+                AddInHost.Find<TextBox>(venster, "textBoxZoek").Text = "jansen";
+
+                AddInHost.Wachten(() => DateTime.Now - begin > TimeSpan.FromSeconds(2) && !animatie.Visible);
+
+                Assert.False(animatie.Visible);
+                Assert.Equal(0, AddInHost.Find<DataGridView>(venster, "dataGridViewRelaties").Rows.Count);
             }
         }
 

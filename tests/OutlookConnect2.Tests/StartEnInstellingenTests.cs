@@ -1,3 +1,4 @@
+using FledgeApiModels.Documents;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools.Ribbon;
 using OutlookConnect2.Forms;
@@ -156,6 +157,14 @@ namespace OutlookConnect2.Tests
                         AddInHost.Find<Button>(f, "buttonSelecteren").PerformClick();
                     });
                     AddInHost.Find<Button>(form, "buttonKoppelRelatie").PerformClick();
+                    // Nog zonder bestanden haalt een dubbelklik het doel weg.
+                    var koppelingen = AddInHost.Find<ListBox>(form, "listBoxKoppelingen");
+                    koppelingen.SelectedIndex = 0;
+                    var rij = koppelingen.GetItemRectangle(0);
+                    typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(koppelingen,
+                        new object[] { new MouseEventArgs(MouseButtons.Left, 2, rij.X + 5, rij.Y + 5, 0) });
+                    Assert.Empty(koppelingen.Items);
+                    AddInHost.Find<Button>(form, "buttonKoppelRelatie").PerformClick();
                     var offertes = AddInHost.Find<DataGridView>(form, "dataGridViewVofh");
                     AddInHost.Wachten(() => offertes.Rows.Count == 2);
                     var tabs = AddInHost.Find<TabControl>(form, "tabControlItems");
@@ -175,6 +184,20 @@ namespace OutlookConnect2.Tests
                     meldingen.ForEach(m => m.Close());
                     Assert.Equal(new[] { "Relatie: 1001", "Offerte: 24002" }, doelen);
                     Assert.Empty(AddInHost.Find<ListBox>(form, "listBoxKoppelingen").Items);
+
+                    // Een doel dat de API weigert stopt het koppelen; opnieuw koppelen slaat de al gekoppelde paren over.
+                    AddInHost.Find<Button>(form, "buttonKoppelRelatie").PerformClick();
+                    var doelenLijst = (BindingSource)typeof(FormKoppelBestanden).GetField("bindingSourceDisplayableKdoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    doelenLijst.Add(new DisplayableKdoc { admi_num = 1 });
+                    string tweede = Path.Combine(host.Mailbox, "bijlage.pdf");
+                    File.WriteAllText(tweede, "bijlage");
+                    typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(AddInHost.Find<DataGridView>(form, "dataGridViewBestanden"),
+                        new object[] { new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { bestand, tweede }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    AddInHost.Find<Button>(form, "buttonKoppelBijlagen").PerformClick();
+                    doelenLijst.RemoveAt(1);
+                    AddInHost.Find<Button>(form, "buttonKoppelBijlagen").PerformClick();
+                    Assert.Equal("bijlage.pdf tekening.pdf tekening.pdf tekening.pdf", string.Join(" ", host.Server.Records<Docu>()
+                        .Select(d => d.docu_bestandsnaam).Where(n => n == "bijlage.pdf" || n == "tekening.pdf").OrderBy(n => n)));
                 }
                 finally
                 {

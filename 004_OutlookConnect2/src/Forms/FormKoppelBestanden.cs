@@ -20,6 +20,9 @@ namespace OutlookConnect2.Forms
     public partial class FormKoppelBestanden : Form
     {
         string listBoxKoppelingen_DisplayMember;
+        // File/target pairs already registered, so pressing link again after a failed pair
+        // registers only the pairs that are still open.
+        readonly HashSet<Tuple<Docu, DisplayableKdoc>> gekoppeldeParen = new HashSet<Tuple<Docu, DisplayableKdoc>>();
         public FormKoppelBestanden()
         {
             InitializeComponent();
@@ -429,6 +432,8 @@ namespace OutlookConnect2.Forms
                     ///Voor het koppelen van een document, moeten alle omschrijfendata geset zijn dus EERST docu zetten!
                     foreach (DisplayableKdoc doc in this.bindingSourceDisplayableKdoc)
                     {
+                        if (gekoppeldeParen.Contains(Tuple.Create(docu, doc)))
+                            continue;
                         doc.docu_oms_1 = docu.docu_oms_1;
                         doc.docu_oms_2 = docu.docu_oms_2;
                         doc.docu_oms_3 = docu.docu_oms_3;
@@ -436,10 +441,11 @@ namespace OutlookConnect2.Forms
                         DocuLogic logic = new DocuLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
                         docResult = Helper.BufferCopy<DisplayableKdoc>(logic.KoppelDocument(doc, docu.docu_bestandsnaam, docu.docu_rapport, Properties.Settings.Default.dcat_code));
                         // A docu_num of 0 counts as failure. The throw skips the remaining pairs
-                        // and the clearing below, so pairs registered before it stay registered
-                        // while both lists keep all their rows.
+                        // and the clearing below, so both lists keep all their rows; the pairs
+                        // registered before it are remembered and skipped on the next press.
                         if (docResult.docu_num == 0)
                             throw new ArgumentException("Geen documentnr ontvangen bij het koppelen.", "docu_num");
+                        gekoppeldeParen.Add(Tuple.Create(docu, doc));
 
                         String infomeldingLine1 = String.Format("Document {0} is aangemaakt in Fledge.", docResult.docu_num);
                         String infomeldingLine2 = String.Format("Deze is gekoppeld aan {0}", docResult.Omschrijving);
@@ -517,9 +523,8 @@ namespace OutlookConnect2.Forms
         private void listBoxKoppelingen_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             int index = this.listBoxKoppelingen.IndexFromPoint(e.Location);
-            // Double-click removal works only while both lists hold items, whereas the Delete key
-            // removes a target regardless.
-            if (index != ListBox.NoMatches && this.bindingSourceDocu.Count > 0 && this.bindingSourceDisplayableKdoc.Count > 0)
+            // Double-click removes a target, as the Delete key does, whether files were added or not.
+            if (index != ListBox.NoMatches && this.bindingSourceDisplayableKdoc.Count > 0)
             {
                 if (this.listBoxKoppelingen.SelectedItems.Count > 0)
                 {

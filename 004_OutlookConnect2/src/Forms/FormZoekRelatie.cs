@@ -151,10 +151,15 @@ namespace OutlookConnect2.Forms
 
         private void backgroundWorkerRelatie_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // A cancelled run leaves the grid unchanged.
+            // A cancelled run leaves the grid unchanged; a failed search is logged and shows no
+            // relations.
             if (!e.Cancelled)
             {
-                var relatieLijst = e.Result as List<Prel>;
+                List<Prel> relatieLijst = null;
+                if (e.Error == null)
+                    relatieLijst = e.Result as List<Prel>;
+                else
+                    Logger.LogError(e.Error);
 
                 if (InvokeRequired)
                 {
