@@ -129,7 +129,7 @@ namespace PdfUtility
          foreach (var page in document.GetPages())
          {
             Dictionary<int, string> lines = new Dictionary<int, string>();
-            var sortedLinesPerLineNumber = new Dictionary<int, List<double>>();
+            var decimalLineNumbersPerLineNumber = new Dictionary<int, List<double>>();
             Dictionary<int, double> averageHeightForLinePos = new Dictionary<int, double>();
 
             // Portrait pages get 158 columns and landscape pages 223, so the width of one column
@@ -155,13 +155,13 @@ namespace PdfUtility
                      // page a centroid at Y 802 gives 5.0, which is line 5.
                      var decimalLineNumber = (page.Height - line.BoundingBox.Centroid.Y) / 8;
                      var lineNumber = (int)Math.Round(decimalLineNumber, 0);
-                     if (!sortedLinesPerLineNumber.ContainsKey(lineNumber))
+                     if (!decimalLineNumbersPerLineNumber.ContainsKey(lineNumber))
                      {
-                        sortedLinesPerLineNumber[lineNumber] = new List<double>();
+                        decimalLineNumbersPerLineNumber[lineNumber] = new List<double>();
                      }
                      // The unrounded positions are kept per band so that their average can decide
                      // later whether two neighbouring bands are close enough to merge.
-                     sortedLinesPerLineNumber[lineNumber].Add(decimalLineNumber);
+                     decimalLineNumbersPerLineNumber[lineNumber].Add(decimalLineNumber);
                      // Lines whose words are spread far apart are placed word by word, so the gaps
                      // between the words stay visible as columns instead of being collapsed by the
                      // line text.
@@ -202,13 +202,13 @@ namespace PdfUtility
                            // width of one column, e.g. 100 points on a 595-point page with 158
                            // columns gives column 27.
                            int left = (int)Math.Round(word.BoundingBox.Left / (page.Width / NumberOfCharactersPerLine), 0);
-                           double wordWidth = Math.Abs(word.Letters.Average(l => Math.Abs(l.PointSize)));
-                           if (wordWidth > 0 && wordWidth <= 6)
+                           double wordPointSize = Math.Abs(word.Letters.Average(l => Math.Abs(l.PointSize)));
+                           if (wordPointSize > 0 && wordPointSize <= 6)
                            {
                               // Small fonts shift text to the right by the ratio 7 to point size,
                               // e.g. column 20 at 5 points becomes 28. Sizes of 0 are skipped,
                               // which also avoids dividing by zero.
-                              left = (int)(left * 7 / wordWidth);
+                              left = (int)(left * 7 / wordPointSize);
                            }
                            if (!lines.ContainsKey(lineNumber))
                            {
@@ -272,10 +272,10 @@ namespace PdfUtility
                            lineText = line.Text;
                         }
 
-                        double lineWidth = Math.Abs(line.Words.Average(w => w.Letters.Average(l => Math.Abs(l.PointSize))));
-                        if (lineWidth > 0 && lineWidth <= 6)
+                        double linePointSize = Math.Abs(line.Words.Average(w => w.Letters.Average(l => Math.Abs(l.PointSize))));
+                        if (linePointSize > 0 && linePointSize <= 6)
                         {
-                           left = (int)(left * 7 / lineWidth);
+                           left = (int)(left * 7 / linePointSize);
                         }
                         if (!lines.ContainsKey(lineNumber))
                         {
@@ -291,9 +291,9 @@ namespace PdfUtility
                }
             }
 
-            foreach (int key in sortedLinesPerLineNumber.Keys)
+            foreach (int key in decimalLineNumbersPerLineNumber.Keys)
             {
-               averageHeightForLinePos[key] = sortedLinesPerLineNumber[key].Average();
+               averageHeightForLinePos[key] = decimalLineNumbersPerLineNumber[key].Average();
             }
             int prevLine = -1;
             List<int> linesToRemove = new List<int>();
