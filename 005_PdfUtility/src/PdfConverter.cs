@@ -234,7 +234,7 @@ namespace PdfUtility
                         // clamped at 0.
                         if (System.Text.RegularExpressions.Regex.Match(lineText, @"^\d+$", RegexOptions.IgnoreCase).Success)
                         {
-                           left = (int)Math.Round(line.BoundingBox.Right / (page.Width / NumberOfCharactersPerLine), 0); ;
+                           left = (int)Math.Round(line.BoundingBox.Right / (page.Width / NumberOfCharactersPerLine), 0);
                            left -= line.Text.Length;
                            if (left < 0)
                            {
