@@ -146,7 +146,7 @@ namespace EDI2XML.Versions
         /// </summary>
         private bool JArrayIsEDIFieldDef( JArray arrElement )
         {
-            bool erg1 = (arrElement.Count == 4 &&
+            bool lengthIsInteger = (arrElement.Count == 4 &&
                arrElement[0].Type == JTokenType.String &&
                arrElement[1].Type == JTokenType.String &&
                arrElement[2].Type == JTokenType.Integer &&
@@ -165,13 +165,13 @@ namespace EDI2XML.Versions
              * In ParseRecordDefs, it considers ["1001", "C", ["COM", "ORD", "OSN", "ZZZ"], "AN"].
              * This is the case when "2" Json element is an array in the definition above.
              */
-            bool erg2 = (arrElement.Count == 4 &&
+            bool lengthIsArray = (arrElement.Count == 4 &&
                arrElement[0].Type == JTokenType.String &&
                arrElement[1].Type == JTokenType.String &&
                arrElement[2].Type == JTokenType.Array &&
                arrElement[3].Type == JTokenType.String);
 
-            if (erg1 || erg2)
+            if (lengthIsInteger || lengthIsArray)
             {
                 return true;
             } else
