@@ -70,8 +70,7 @@ namespace FledgeApiModels.Financieel
         public int ifch_eenh_val { get; set; }
         public bool ifch_kb_betalen { get; set; }
         /// <summary>
-        /// Rate used between an amount and its _vv twin; only the shown fields hold it, with no
-        /// conversion done here.
+        /// Rate used between an amount and its _vv twin, with no conversion done here.
         /// </summary>
         public decimal ifch_koers { get; set; }
         public decimal ifch_perc_btw_1 { get; set; }

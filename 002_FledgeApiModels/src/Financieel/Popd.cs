@@ -6,8 +6,7 @@ namespace FledgeApiModels.Financieel
 {
     /// <summary>
     /// Open receivable item with its financial amounts, dates and status, plus the sales order
-    /// numbers linked to it. Only the key numbers and the verkooporders getter are used by the
-    /// shown code.
+    /// numbers linked to it.
     /// </summary>
     public class Popd
     {

@@ -2,10 +2,6 @@ using System;
 
 namespace FledgeApiModels.Orders
 {
-    /// <summary>
-    /// Declared in the Orders namespace even though it sits in another folder, so callers refer to
-    /// it through FledgeApiModels.Orders; changing the namespace breaks those references.
-    /// </summary>
     public class Vofh
     {
         public int admi_num { get; set; }
