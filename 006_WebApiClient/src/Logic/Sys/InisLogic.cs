@@ -20,9 +20,7 @@ namespace WebApiClient.Logic.Sys
         {
             string url = "/api/Sys/Inis/" + gebr_code + "/" + inis_sectie + "/" + inis_entry;
 
-            HttpStatusCode statuscode = base.GetFromApi<Inis>(url, out result);
-
-            return statuscode;
+            return base.GetFromApi<Inis>(url, out result);
         }
 
 
