@@ -17,7 +17,7 @@ namespace OutlookConnect2.Forms
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelKoppelen = new System.Windows.Forms.Label();
             this.radioButtonRelatie = new System.Windows.Forms.RadioButton();
             this.radioButtonGerelateerd = new System.Windows.Forms.RadioButton();
             this.radioButtonBeide = new System.Windows.Forms.RadioButton();
@@ -25,14 +25,14 @@ namespace OutlookConnect2.Forms
             this.buttonAnnuleren = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // label1
+            // labelKoppelen
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(12, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(127, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Waaraan wilt u koppelen?";
+            this.labelKoppelen.AutoSize = true;
+            this.labelKoppelen.Location = new System.Drawing.Point(12, 9);
+            this.labelKoppelen.Name = "labelKoppelen";
+            this.labelKoppelen.Size = new System.Drawing.Size(127, 13);
+            this.labelKoppelen.TabIndex = 0;
+            this.labelKoppelen.Text = "Waaraan wilt u koppelen?";
             // 
             // radioButtonRelatie
             // 
@@ -98,7 +98,7 @@ namespace OutlookConnect2.Forms
             this.Controls.Add(this.radioButtonBeide);
             this.Controls.Add(this.radioButtonGerelateerd);
             this.Controls.Add(this.radioButtonRelatie);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelKoppelen);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
@@ -112,7 +112,7 @@ namespace OutlookConnect2.Forms
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelKoppelen;
         private System.Windows.Forms.RadioButton radioButtonRelatie;
         private System.Windows.Forms.RadioButton radioButtonGerelateerd;
         private System.Windows.Forms.RadioButton radioButtonBeide;

@@ -57,7 +57,7 @@ namespace OutlookConnect2.Forms
             this.docuoms3DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.documemoDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bindingSourceDocu = new System.Windows.Forms.BindingSource(this.components);
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelZoeken = new System.Windows.Forms.Label();
             this.textBoxSearch = new System.Windows.Forms.TextBox();
             this.groupBoxRelatie = new System.Windows.Forms.GroupBox();
             this.loadingCircleRelatieZoeken = new MRG.Controls.UI.LoadingCircle();
@@ -75,10 +75,10 @@ namespace OutlookConnect2.Forms
             this.buttonKoppelBijlagen = new System.Windows.Forms.Button();
             this.groupBoxCategorie = new System.Windows.Forms.GroupBox();
             this.panelConfigured = new System.Windows.Forms.Panel();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBoxBijbehorendeGegevens = new System.Windows.Forms.GroupBox();
             this.backgroundWorkerInitialisatie = new System.ComponentModel.BackgroundWorker();
-            this.label2 = new System.Windows.Forms.Label();
-            this.label3 = new System.Windows.Forms.Label();
+            this.labelSleepBestanden = new System.Windows.Forms.Label();
+            this.labelKoppeldoelen = new System.Windows.Forms.Label();
             this.panelError.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceDcat)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceDisplayableKdoc)).BeginInit();
@@ -92,7 +92,7 @@ namespace OutlookConnect2.Forms
             this.groupBoxKoppelingen.SuspendLayout();
             this.groupBoxCategorie.SuspendLayout();
             this.panelConfigured.SuspendLayout();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxBijbehorendeGegevens.SuspendLayout();
             this.SuspendLayout();
             // 
             // labelNietGekoppeld
@@ -368,14 +368,14 @@ namespace OutlookConnect2.Forms
             this.bindingSourceDocu.DataSource = typeof(FledgeApiModels.Documents.Docu);
             this.bindingSourceDocu.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.bindingSourceDocu_ListChanged);
             // 
-            // label1
+            // labelZoeken
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(6, 30);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(47, 13);
-            this.label1.TabIndex = 37;
-            this.label1.Text = "Zoeken:";
+            this.labelZoeken.AutoSize = true;
+            this.labelZoeken.Location = new System.Drawing.Point(6, 30);
+            this.labelZoeken.Name = "labelZoeken";
+            this.labelZoeken.Size = new System.Drawing.Size(47, 13);
+            this.labelZoeken.TabIndex = 37;
+            this.labelZoeken.Text = "Zoeken:";
             // 
             // textBoxSearch
             // 
@@ -594,64 +594,64 @@ namespace OutlookConnect2.Forms
             this.panelConfigured.Controls.Add(this.groupBoxAdministratie);
             this.panelConfigured.Controls.Add(this.groupBoxCategorie);
             this.panelConfigured.Controls.Add(this.groupBoxKoppelingen);
-            this.panelConfigured.Controls.Add(this.groupBox1);
+            this.panelConfigured.Controls.Add(this.groupBoxBijbehorendeGegevens);
             this.panelConfigured.Location = new System.Drawing.Point(0, 187);
             this.panelConfigured.MinimumSize = new System.Drawing.Size(700, 250);
             this.panelConfigured.Name = "panelConfigured";
             this.panelConfigured.Size = new System.Drawing.Size(960, 250);
             this.panelConfigured.TabIndex = 6;
             // 
-            // groupBox1
+            // groupBoxBijbehorendeGegevens
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.groupBoxBijbehorendeGegevens.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Controls.Add(this.textBoxSearch);
-            this.groupBox1.Controls.Add(this.buttonKoppelGerelateerd);
-            this.groupBox1.Controls.Add(this.toonPrelGerelateerdeItems);
-            this.groupBox1.Location = new System.Drawing.Point(211, 3);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(547, 244);
-            this.groupBox1.TabIndex = 4;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Bijbehorende gegevens";
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.labelZoeken);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.textBoxSearch);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonKoppelGerelateerd);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.toonPrelGerelateerdeItems);
+            this.groupBoxBijbehorendeGegevens.Location = new System.Drawing.Point(211, 3);
+            this.groupBoxBijbehorendeGegevens.Name = "groupBoxBijbehorendeGegevens";
+            this.groupBoxBijbehorendeGegevens.Size = new System.Drawing.Size(547, 244);
+            this.groupBoxBijbehorendeGegevens.TabIndex = 4;
+            this.groupBoxBijbehorendeGegevens.TabStop = false;
+            this.groupBoxBijbehorendeGegevens.Text = "Bijbehorende gegevens";
             // 
             // backgroundWorkerInitialisatie
             // 
             this.backgroundWorkerInitialisatie.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerInitialisatie_DoWork);
             this.backgroundWorkerInitialisatie.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerInitialisatie_RunWorkerCompleted);
             // 
-            // label2
+            // labelSleepBestanden
             // 
-            this.label2.AutoSize = true;
-            this.label2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.ForeColor = System.Drawing.Color.SteelBlue;
-            this.label2.Location = new System.Drawing.Point(6, 9);
-            this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(207, 16);
-            this.label2.TabIndex = 8;
-            this.label2.Text = "Sleep de bestanden hier naartoe:";
+            this.labelSleepBestanden.AutoSize = true;
+            this.labelSleepBestanden.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelSleepBestanden.ForeColor = System.Drawing.Color.SteelBlue;
+            this.labelSleepBestanden.Location = new System.Drawing.Point(6, 9);
+            this.labelSleepBestanden.Name = "labelSleepBestanden";
+            this.labelSleepBestanden.Size = new System.Drawing.Size(207, 16);
+            this.labelSleepBestanden.TabIndex = 8;
+            this.labelSleepBestanden.Text = "Sleep de bestanden hier naartoe:";
             // 
-            // label3
+            // labelKoppeldoelen
             // 
-            this.label3.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.label3.AutoSize = true;
-            this.label3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.ForeColor = System.Drawing.Color.SteelBlue;
-            this.label3.Location = new System.Drawing.Point(6, 171);
-            this.label3.Name = "label3";
-            this.label3.Size = new System.Drawing.Size(363, 16);
-            this.label3.TabIndex = 9;
-            this.label3.Text = "Bepaal waar de bestanden aan gekoppeld moeten worden:";
+            this.labelKoppeldoelen.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.labelKoppeldoelen.AutoSize = true;
+            this.labelKoppeldoelen.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelKoppeldoelen.ForeColor = System.Drawing.Color.SteelBlue;
+            this.labelKoppeldoelen.Location = new System.Drawing.Point(6, 171);
+            this.labelKoppeldoelen.Name = "labelKoppeldoelen";
+            this.labelKoppeldoelen.Size = new System.Drawing.Size(363, 16);
+            this.labelKoppeldoelen.TabIndex = 9;
+            this.labelKoppeldoelen.Text = "Bepaal waar de bestanden aan gekoppeld moeten worden:";
             // 
             // FormKoppelBestanden
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(960, 437);
-            this.Controls.Add(this.label3);
-            this.Controls.Add(this.label2);
+            this.Controls.Add(this.labelKoppeldoelen);
+            this.Controls.Add(this.labelSleepBestanden);
             this.Controls.Add(this.dataGridViewBestanden);
             this.Controls.Add(this.panelConfigured);
             this.Controls.Add(this.panelError);
@@ -674,8 +674,8 @@ namespace OutlookConnect2.Forms
             this.groupBoxKoppelingen.ResumeLayout(false);
             this.groupBoxCategorie.ResumeLayout(false);
             this.panelConfigured.ResumeLayout(false);
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBoxBijbehorendeGegevens.ResumeLayout(false);
+            this.groupBoxBijbehorendeGegevens.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -698,7 +698,7 @@ namespace OutlookConnect2.Forms
         private System.Windows.Forms.Button buttonSettings;
         private System.Windows.Forms.Button buttonZoekRelatie;
         private System.Windows.Forms.Button buttonKoppelGerelateerd;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelZoeken;
         private System.Windows.Forms.TextBox textBoxSearch;
         private System.Windows.Forms.GroupBox groupBoxRelatie;
         private MRG.Controls.UI.LoadingCircle loadingCircleRelatieZoeken;
@@ -715,13 +715,13 @@ namespace OutlookConnect2.Forms
         private System.Windows.Forms.GroupBox groupBoxKoppelingen;
         private System.Windows.Forms.GroupBox groupBoxCategorie;
         private System.Windows.Forms.Panel panelConfigured;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox groupBoxBijbehorendeGegevens;
         private System.ComponentModel.BackgroundWorker backgroundWorkerInitialisatie;
         private System.Windows.Forms.BindingSource bindingSourceDocu;
         private System.Windows.Forms.DataGridView dataGridViewBestanden;
         private System.Windows.Forms.Button buttonKoppelBijlagen;
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label labelSleepBestanden;
+        private System.Windows.Forms.Label labelKoppeldoelen;
         private System.Windows.Forms.BindingSource bindingSourceDisplayableKdoc;
         private System.Windows.Forms.DataGridViewImageColumn FileIconDataGridViewImageColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn docubestandsnaamDataGridViewTextBoxColumn;

@@ -17,20 +17,20 @@ namespace OutlookConnect2.Forms
 
         private void InitializeComponent()
         {
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelUitleg = new System.Windows.Forms.Label();
             this.textBoxRapport = new System.Windows.Forms.TextBox();
             this.buttonKopieren = new System.Windows.Forms.Button();
             this.buttonSluiten = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
-            // label1
+            // labelUitleg
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(9, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(380, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Er is iets misgegaan. Kopieer onderstaande melding en stuur deze door aan uw beheerder.";
+            this.labelUitleg.AutoSize = true;
+            this.labelUitleg.Location = new System.Drawing.Point(9, 9);
+            this.labelUitleg.Name = "labelUitleg";
+            this.labelUitleg.Size = new System.Drawing.Size(380, 13);
+            this.labelUitleg.TabIndex = 0;
+            this.labelUitleg.Text = "Er is iets misgegaan. Kopieer onderstaande melding en stuur deze door aan uw beheerder.";
             // 
             // textBoxRapport
             // 
@@ -78,7 +78,7 @@ namespace OutlookConnect2.Forms
             this.Controls.Add(this.buttonSluiten);
             this.Controls.Add(this.buttonKopieren);
             this.Controls.Add(this.textBoxRapport);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelUitleg);
             this.Name = "FormSendError";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Foutmelding";
@@ -89,7 +89,7 @@ namespace OutlookConnect2.Forms
 
         #endregion
 
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelUitleg;
         private System.Windows.Forms.TextBox textBoxRapport;
         private System.Windows.Forms.Button buttonKopieren;
         private System.Windows.Forms.Button buttonSluiten;

@@ -22,12 +22,12 @@ namespace OutlookConnect2.Forms
         private UserControls.FledgeDataGridView dataGridViewSignatures;
         private BindingSource mailboxHandtekeningBindingSource;
         private Button buttonOK;
-        private Button button1;
+        private Button buttonAnnuleren;
         private DataGridViewTextBoxColumn DisplayName;
         private DataGridViewTextBoxColumn emailAdresDataGridViewTextBoxColumn;
         private DataGridViewComboBoxColumn signatureNewDataGridViewComboBoxColumn;
         private DataGridViewComboBoxColumn signatureReplyDataGridViewComboBoxColumn;
-        private Label label1;
+        private Label labelHandtekeningen;
 
         #endregion
 
@@ -268,14 +268,14 @@ namespace OutlookConnect2.Forms
             DataGridViewCellStyle dataGridViewCellStyle6 = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormSignatures));
             this.buttonOK = new Button();
-            this.button1 = new Button();
+            this.buttonAnnuleren = new Button();
             this.dataGridViewSignatures = new UserControls.FledgeDataGridView();
             this.DisplayName = new DataGridViewTextBoxColumn();
             this.emailAdresDataGridViewTextBoxColumn = new DataGridViewTextBoxColumn();
             this.signatureNewDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
             this.signatureReplyDataGridViewComboBoxColumn = new DataGridViewComboBoxColumn();
             this.mailboxHandtekeningBindingSource = new BindingSource(this.components);
-            this.label1 = new Label();
+            this.labelHandtekeningen = new Label();
             ((ISupportInitialize)(this.dataGridViewSignatures)).BeginInit();
             ((ISupportInitialize)(this.mailboxHandtekeningBindingSource)).BeginInit();
             this.SuspendLayout();
@@ -292,15 +292,15 @@ namespace OutlookConnect2.Forms
             this.buttonOK.UseVisualStyleBackColor = true;
             this.buttonOK.Click += new EventHandler(this.buttonOK_Click);
             // 
-            // button1
+            // buttonAnnuleren
             // 
-            this.button1.DialogResult = DialogResult.Cancel;
-            this.button1.Location = new Point(604, 370);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(75, 23);
-            this.button1.TabIndex = 2;
-            this.button1.Text = "Annuleren";
-            this.button1.UseVisualStyleBackColor = true;
+            this.buttonAnnuleren.DialogResult = DialogResult.Cancel;
+            this.buttonAnnuleren.Location = new Point(604, 370);
+            this.buttonAnnuleren.Name = "buttonAnnuleren";
+            this.buttonAnnuleren.Size = new Size(75, 23);
+            this.buttonAnnuleren.TabIndex = 2;
+            this.buttonAnnuleren.Text = "Annuleren";
+            this.buttonAnnuleren.UseVisualStyleBackColor = true;
             // 
             // dataGridViewSignatures
             // 
@@ -389,22 +389,22 @@ namespace OutlookConnect2.Forms
             // 
             this.mailboxHandtekeningBindingSource.DataSource = typeof(MailboxHandtekening);
             // 
-            // label1
+            // labelHandtekeningen
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(4, 9);
-            this.label1.Name = "label1";
-            this.label1.Size = new Size(289, 13);
-            this.label1.TabIndex = 3;
-            this.label1.Text = "Kies de e-mail handtekeningen die gebruikt moeten worden:";
+            this.labelHandtekeningen.AutoSize = true;
+            this.labelHandtekeningen.Location = new Point(4, 9);
+            this.labelHandtekeningen.Name = "labelHandtekeningen";
+            this.labelHandtekeningen.Size = new Size(289, 13);
+            this.labelHandtekeningen.TabIndex = 3;
+            this.labelHandtekeningen.Text = "Kies de e-mail handtekeningen die gebruikt moeten worden:";
             // 
             // FormSignatures
             // 
             this.AutoScaleDimensions = new SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(691, 397);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.labelHandtekeningen);
+            this.Controls.Add(this.buttonAnnuleren);
             this.Controls.Add(this.buttonOK);
             this.Controls.Add(this.dataGridViewSignatures);
             this.Icon = ((Icon)(resources.GetObject("$this.Icon")));

@@ -21,7 +21,7 @@ namespace OutlookConnect2.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormZoekRelatie));
             this.bindingSourcePrel = new System.Windows.Forms.BindingSource(this.components);
             this.textBoxZoek = new System.Windows.Forms.TextBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelZoeken = new System.Windows.Forms.Label();
             this.buttonSelecteren = new System.Windows.Forms.Button();
             this.buttonAnnuleren = new System.Windows.Forms.Button();
             this.timerZoek = new System.Windows.Forms.Timer(this.components);
@@ -58,14 +58,14 @@ namespace OutlookConnect2.Forms
             this.textBoxZoek.Text = "< Type hier om een relatie te zoeken >";
             this.textBoxZoek.TextChanged += new System.EventHandler(this.textBoxZoek_TextChanged);
             // 
-            // label1
+            // labelZoeken
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(9, 15);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(47, 13);
-            this.label1.TabIndex = 0;
-            this.label1.Text = "Zoeken:";
+            this.labelZoeken.AutoSize = true;
+            this.labelZoeken.Location = new System.Drawing.Point(9, 15);
+            this.labelZoeken.Name = "labelZoeken";
+            this.labelZoeken.Size = new System.Drawing.Size(47, 13);
+            this.labelZoeken.TabIndex = 0;
+            this.labelZoeken.Text = "Zoeken:";
             // 
             // buttonSelecteren
             // 
@@ -289,7 +289,7 @@ namespace OutlookConnect2.Forms
             this.Controls.Add(this.loadingCircleZoek);
             this.Controls.Add(this.buttonAnnuleren);
             this.Controls.Add(this.buttonSelecteren);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labelZoeken);
             this.Controls.Add(this.textBoxZoek);
             this.Controls.Add(this.dataGridViewRelaties);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -308,7 +308,7 @@ namespace OutlookConnect2.Forms
 
         private System.Windows.Forms.BindingSource bindingSourcePrel;
         private System.Windows.Forms.TextBox textBoxZoek;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labelZoeken;
         private System.Windows.Forms.Button buttonSelecteren;
         private System.Windows.Forms.Button buttonAnnuleren;
         private System.Windows.Forms.Timer timerZoek;
