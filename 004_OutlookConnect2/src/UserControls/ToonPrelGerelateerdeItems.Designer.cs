@@ -331,7 +331,7 @@ namespace OutlookConnect2.UserControls {
             this.tabControlItems.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.tabControlItems_Selecting);
             this.tabControlItems.Selected += new System.Windows.Forms.TabControlEventHandler(this.tabControlItems_Selected);
             this.tabControlItems.DragOver += new System.Windows.Forms.DragEventHandler(this.tabControlItems_DragOver);
-            this.tabControlItems.MouseClick += new System.Windows.Forms.MouseEventHandler(this.zztabControlItems_MouseClick);
+            this.tabControlItems.MouseClick += new System.Windows.Forms.MouseEventHandler(this.tabControlItems_MouseClick);
             this.tabControlItems.MouseDown += new System.Windows.Forms.MouseEventHandler(this.tabControlItems_MouseDown);
             this.tabControlItems.MouseMove += new System.Windows.Forms.MouseEventHandler(this.tabControlItems_MouseMove);
             this.tabControlItems.MouseUp += new System.Windows.Forms.MouseEventHandler(this.tabControlItems_MouseUp);

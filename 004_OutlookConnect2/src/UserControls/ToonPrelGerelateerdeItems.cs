@@ -354,7 +354,7 @@ namespace OutlookConnect2.UserControls
                 TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
 
-        private void zztabControlItems_MouseClick(object sender, MouseEventArgs e)
+        private void tabControlItems_MouseClick(object sender, MouseEventArgs e)
         {
             // Rechtsklik op een tabblad verbergt het, een klik op "+" toont het menu om het terug te halen.
             var pagina = TabOp(e.Location);
