@@ -156,7 +156,7 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewIohsHeaderInfo = new OutlookConnect2.UserControls.FledgeDataGridView();
             this.iohs_order_nummer = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iohs_referentie = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ikwhoms1DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iohs_dat_aanmaak = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iohs_dat_lev = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iohs_memo_header = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -174,13 +174,13 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewPopd = new OutlookConnect2.UserControls.FledgeDataGridView();
             this.popdboekstukDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.popdomsDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.dataGridViewTextBoxColumn4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.verkooporders = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.popddatfacDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.popddatvervalDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.bindingSourcePopd = new System.Windows.Forms.BindingSource(this.components);
             this.tabPage_iofh = new System.Windows.Forms.TabPage();
             this.dataGridViewIofh = new OutlookConnect2.UserControls.FledgeDataGridView();
-            this.pvlknumDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.iofhnumDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iofhrefDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iofhoms1DataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.iofhdataanmaakDataGridViewTextBoxColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -1469,7 +1469,7 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewIohsHeaderInfo.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.iohs_order_nummer,
             this.iohs_referentie,
-            this.dataGridViewTextBoxColumn1,
+            this.ikwhoms1DataGridViewTextBoxColumn,
             this.iohs_dat_aanmaak,
             this.iohs_dat_lev,
             this.iohs_memo_header});
@@ -1509,12 +1509,12 @@ namespace OutlookConnect2.UserControls {
             this.iohs_referentie.Name = "iohs_referentie";
             this.iohs_referentie.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn1
+            // ikwhoms1DataGridViewTextBoxColumn
             // 
-            this.dataGridViewTextBoxColumn1.DataPropertyName = "ikwh_oms_1";
-            this.dataGridViewTextBoxColumn1.HeaderText = "Omschrijving";
-            this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-            this.dataGridViewTextBoxColumn1.ReadOnly = true;
+            this.ikwhoms1DataGridViewTextBoxColumn.DataPropertyName = "ikwh_oms_1";
+            this.ikwhoms1DataGridViewTextBoxColumn.HeaderText = "Omschrijving";
+            this.ikwhoms1DataGridViewTextBoxColumn.Name = "ikwhoms1DataGridViewTextBoxColumn";
+            this.ikwhoms1DataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // iohs_dat_aanmaak
             // 
@@ -1692,7 +1692,7 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewPopd.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.popdboekstukDataGridViewTextBoxColumn,
             this.popdomsDataGridViewTextBoxColumn,
-            this.dataGridViewTextBoxColumn4,
+            this.verkooporders,
             this.popddatfacDataGridViewTextBoxColumn,
             this.popddatvervalDataGridViewTextBoxColumn});
             this.dataGridViewPopd.DataSource = this.bindingSourcePopd;
@@ -1731,12 +1731,12 @@ namespace OutlookConnect2.UserControls {
             this.popdomsDataGridViewTextBoxColumn.Name = "popdomsDataGridViewTextBoxColumn";
             this.popdomsDataGridViewTextBoxColumn.ReadOnly = true;
             // 
-            // dataGridViewTextBoxColumn4
+            // verkooporders
             // 
-            this.dataGridViewTextBoxColumn4.DataPropertyName = "verkooporders";
-            this.dataGridViewTextBoxColumn4.HeaderText = "Verkooporder";
-            this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-            this.dataGridViewTextBoxColumn4.ReadOnly = true;
+            this.verkooporders.DataPropertyName = "verkooporders";
+            this.verkooporders.HeaderText = "Verkooporder";
+            this.verkooporders.Name = "verkooporders";
+            this.verkooporders.ReadOnly = true;
             // 
             // popddatfacDataGridViewTextBoxColumn
             // 
@@ -1792,7 +1792,7 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewIofh.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle46;
             this.dataGridViewIofh.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewIofh.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.pvlknumDataGridViewTextBoxColumn,
+            this.iofhnumDataGridViewTextBoxColumn,
             this.iofhrefDataGridViewTextBoxColumn,
             this.iofhoms1DataGridViewTextBoxColumn,
             this.iofhdataanmaakDataGridViewTextBoxColumn,
@@ -1819,12 +1819,12 @@ namespace OutlookConnect2.UserControls {
             this.dataGridViewIofh.SelectionChanged += new System.EventHandler(this.dataGridViewIofh_SelectionChanged);
             this.dataGridViewIofh.Sorted += new System.EventHandler(this.dataGridView_Sorted);
             // 
-            // pvlknumDataGridViewTextBoxColumn
+            // iofhnumDataGridViewTextBoxColumn
             // 
-            this.pvlknumDataGridViewTextBoxColumn.DataPropertyName = "iofh_num";
-            this.pvlknumDataGridViewTextBoxColumn.HeaderText = "Inkoopofferte";
-            this.pvlknumDataGridViewTextBoxColumn.Name = "pvlknumDataGridViewTextBoxColumn";
-            this.pvlknumDataGridViewTextBoxColumn.ReadOnly = true;
+            this.iofhnumDataGridViewTextBoxColumn.DataPropertyName = "iofh_num";
+            this.iofhnumDataGridViewTextBoxColumn.HeaderText = "Inkoopofferte";
+            this.iofhnumDataGridViewTextBoxColumn.Name = "iofhnumDataGridViewTextBoxColumn";
+            this.iofhnumDataGridViewTextBoxColumn.ReadOnly = true;
             // 
             // iofhrefDataGridViewTextBoxColumn
             // 

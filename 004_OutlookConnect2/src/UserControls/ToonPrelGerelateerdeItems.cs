@@ -572,7 +572,7 @@ namespace OutlookConnect2.UserControls
         private System.Windows.Forms.DataGridViewTextBoxColumn phhs_memo;
         private System.Windows.Forms.DataGridViewTextBoxColumn iohs_order_nummer;
         private System.Windows.Forms.DataGridViewTextBoxColumn iohs_referentie;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ikwhoms1DataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn iohs_dat_aanmaak;
         private System.Windows.Forms.DataGridViewTextBoxColumn iohs_dat_lev;
         private System.Windows.Forms.DataGridViewTextBoxColumn iohs_memo_header;
@@ -584,10 +584,10 @@ namespace OutlookConnect2.UserControls
         private System.Windows.Forms.DataGridViewTextBoxColumn popcdatvervalDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn popdboekstukDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn popdomsDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dataGridViewTextBoxColumn4;
+        private System.Windows.Forms.DataGridViewTextBoxColumn verkooporders;
         private System.Windows.Forms.DataGridViewTextBoxColumn popddatfacDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn popddatvervalDataGridViewTextBoxColumn;
-        private System.Windows.Forms.DataGridViewTextBoxColumn pvlknumDataGridViewTextBoxColumn;
+        private System.Windows.Forms.DataGridViewTextBoxColumn iofhnumDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn iofhrefDataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn iofhoms1DataGridViewTextBoxColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn iofhdataanmaakDataGridViewTextBoxColumn;
