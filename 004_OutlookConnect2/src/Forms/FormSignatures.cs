@@ -61,7 +61,7 @@ namespace OutlookConnect2.Forms
                     {
                         // Only Exchange mailboxes are listed. Store type 0 is treated below as the
                         // default mailbox; every other store type is skipped.
-                        if (!((store.ExchangeStoreType == OlExchangeStoreType.olExchangeMailbox || (Int32)store.ExchangeStoreType == 0)))
+                        if (!((store.ExchangeStoreType == OlExchangeStoreType.olExchangeMailbox || store.ExchangeStoreType == OlExchangeStoreType.olPrimaryExchangeMailbox)))
                         {
                             continue;
                         }
@@ -125,7 +125,7 @@ namespace OutlookConnect2.Forms
 
                         // The default mailbox takes its signatures from Outlook itself. Shared
                         // mailboxes take theirs from the saved settings.
-                        if ((Int32)store.ExchangeStoreType == 0)
+                        if (store.ExchangeStoreType == OlExchangeStoreType.olPrimaryExchangeMailbox)
                         {
                             /* We hebben nu de handtekeningen van de default mailbox */
                             OutlookHelper.GetOutlookSignature(handtekening.EmailAdres, out string signatureNew, out string signatureReply);
