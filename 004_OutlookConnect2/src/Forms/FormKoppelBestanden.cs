@@ -294,7 +294,7 @@ namespace OutlookConnect2.Forms
             if(this.toonPrelGerelateerdeItems.KoppelTarget != null)
             {
                 BindingList<DisplayableKdoc> bl = (BindingList<DisplayableKdoc>)this.bindingSourceDisplayableKdoc.List;
-                Helper.AddToListIfUnique(bl, (Kdoc)Helper.BufferCopy<DisplayableKdoc>(this.toonPrelGerelateerdeItems.KoppelTarget));
+                Helper.AddToListIfUnique(bl, Helper.BufferCopy<DisplayableKdoc>(this.toonPrelGerelateerdeItems.KoppelTarget));
             }
         }
 
