@@ -528,8 +528,8 @@ namespace OutlookConnect2.Forms
             {
                 if (this.listBoxKoppelingen.SelectedItems.Count > 0)
                 {
-                    DisplayableKdoc docu = this.listBoxKoppelingen.SelectedItem as DisplayableKdoc;
-                    this.bindingSourceDisplayableKdoc.Remove(docu);
+                    DisplayableKdoc kdoc = this.listBoxKoppelingen.SelectedItem as DisplayableKdoc;
+                    this.bindingSourceDisplayableKdoc.Remove(kdoc);
                 }
             }
         }
