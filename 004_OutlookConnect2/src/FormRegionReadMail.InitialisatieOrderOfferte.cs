@@ -433,7 +433,7 @@ namespace OutlookConnect2
 
         private void buttonNieuweOrder_Click(object sender, EventArgs e)
         {
-            var lijstExienties = new List<Exception>();
+            var lijstExcepties = new List<Exception>();
             try
             {
                 var pl = (Prel)bindingSourceKoppelRelatie.Current;
@@ -482,8 +482,8 @@ namespace OutlookConnect2
                     {
                         //Open de verkooporder in Fledge.
                         buttonNieuweOrder.Cursor = Cursors.WaitCursor;
-                        var pl2 = new PushLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
-                        pl2.OpenVorhW(vorh.admi_num, vorh.vorh_num);
+                        var pushLogic = new PushLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
+                        pushLogic.OpenVorhW(vorh.admi_num, vorh.vorh_num);
                         // The pause keeps the wait cursor on the button for at least 500 ms after
                         // the open request is sent.
                         Thread.Sleep(500);
@@ -494,22 +494,22 @@ namespace OutlookConnect2
             catch (Exception ex)
             {
                 Logger.Log($"Fout bij maken order: {ex.Message}");
-                lijstExienties.Add(ex);
+                lijstExcepties.Add(ex);
             }
 
 
             // Errors are collected and shown in a separate form after the try block, so the panel
             // itself stays usable.
-            if (lijstExienties.Count > 0)
+            if (lijstExcepties.Count > 0)
             {
-                FormSendError errorToMT940Form = new FormSendError(lijstExienties);
-                errorToMT940Form.Show();
+                FormSendError formSendError = new FormSendError(lijstExcepties);
+                formSendError.Show();
             }
         }
 
         private void buttonNieuweOfferte_Click(object sender, EventArgs e)
         {
-            var lijstExienties = new List<Exception>();
+            var lijstExcepties = new List<Exception>();
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -551,12 +551,12 @@ namespace OutlookConnect2
                 // preferred over its printed copy.
                 bool foundXmlOrderFile = false;
                 var tekeningExtensies = GetTekeningExtensies();
-                // Attachments are grouped into bundles keyed by instance number. The bundle size
+                // Attachments are grouped into bundles keyed by base file name. The bundle size
                 // is used below to recognise a PDF that only accompanies another file.
                 var attachmentBundels = MaakAttachmentBundels(currentFledgeMimeMessage, GetAlgemeneExtensies(), tekeningExtensies);
-                foreach (string instantieNummer in attachmentBundels.Keys)
+                foreach (string baseFilename in attachmentBundels.Keys)
                 {
-                    foreach (MimePart mpo in attachmentBundels[instantieNummer])
+                    foreach (MimePart mpo in attachmentBundels[baseFilename])
                     {
                         var ext = Path.GetExtension(mpo.FileName);
                         if (!String.IsNullOrWhiteSpace(ext))
@@ -580,9 +580,9 @@ namespace OutlookConnect2
                     }
                 }
 
-                foreach (string instantieNummer in attachmentBundels.Keys)
+                foreach (string baseFilename in attachmentBundels.Keys)
                 {
-                    foreach (MimePart mpo in attachmentBundels[instantieNummer])
+                    foreach (MimePart mpo in attachmentBundels[baseFilename])
                     {
                         var ext = Path.GetExtension(mpo.FileName);
                         if (!String.IsNullOrWhiteSpace(ext))
@@ -611,12 +611,12 @@ namespace OutlookConnect2
                                     }
                                     else
                                     {
-                                        if (attachmentBundels[instantieNummer].Count >= 2 && ext == @".pdf" && foundXmlOrderFile)
+                                        if (attachmentBundels[baseFilename].Count >= 2 && ext == @".pdf" && foundXmlOrderFile)
                                         {
                                             //Skip de PDF-file van de bundel
                                         }
-                                        else if (attachmentBundels[instantieNummer].Count == 2 && ext == @".pdf"
-                                            && attachmentBundels[instantieNummer].Any(a => tekeningExtensies.Contains(Path.GetExtension(a.FileName).ToLower())))
+                                        else if (attachmentBundels[baseFilename].Count == 2 && ext == @".pdf"
+                                            && attachmentBundels[baseFilename].Any(a => tekeningExtensies.Contains(Path.GetExtension(a.FileName).ToLower())))
                                         {
                                             //Skip de PDF-file van de bundel
                                         }
@@ -697,8 +697,8 @@ namespace OutlookConnect2
                         else
                         {
                             buttonNieuweOfferte.Cursor = Cursors.WaitCursor;
-                            var pl2 = new PushLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
-                            pl2.OpenVofhW(vofh.admi_num, vofh.vofh_num);
+                            var pushLogic = new PushLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
+                            pushLogic.OpenVofhW(vofh.admi_num, vofh.vofh_num);
                             Thread.Sleep(500);
                             buttonNieuweOfferte.Cursor = Cursors.Default;
                         }
@@ -708,17 +708,17 @@ namespace OutlookConnect2
             catch (Exception ex)
             {
                 Logger.Log($"Fout bij maken offerte: {ex.Message}");
-                lijstExienties.Add(ex);
+                lijstExcepties.Add(ex);
             }
             finally
             {
                 this.Cursor = Cursors.Default;
             }
 
-            if (lijstExienties.Count > 0)
+            if (lijstExcepties.Count > 0)
             {
-                FormSendError errorToMT940Form = new FormSendError(lijstExienties);
-                errorToMT940Form.Show();
+                FormSendError formSendError = new FormSendError(lijstExcepties);
+                formSendError.Show();
             }
         }
 

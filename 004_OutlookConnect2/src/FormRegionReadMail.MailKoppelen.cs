@@ -377,10 +377,10 @@ namespace OutlookConnect2
 
                 // A copy of partialKdoc is registered so this second document does not change the
                 // kdoc used for the mail itself.
-                FledgeApiModels.Documents.Kdoc corpKdoc = OutlookConnect.Common.Helper.BufferCopy<FledgeApiModels.Documents.Kdoc>(partialKdoc);
+                FledgeApiModels.Documents.Kdoc copyKdoc = OutlookConnect.Common.Helper.BufferCopy<FledgeApiModels.Documents.Kdoc>(partialKdoc);
                 System.IO.File.WriteAllText(uploadFilePath, plainTextMailBody, System.Text.Encoding.UTF8);
 
-                var plainttextBodyMetBronDocu = OutlookConnect.Common.Helper.BufferCopy<FledgeApiModels.Documents.DisplayableKdoc>(docuLogic.KoppelDocument(corpKdoc, uploadFileName, uploadFilePath, geselecteerdeCategorie));
+                var plainttextBodyMetBronDocu = OutlookConnect.Common.Helper.BufferCopy<FledgeApiModels.Documents.DisplayableKdoc>(docuLogic.KoppelDocument(copyKdoc, uploadFileName, uploadFilePath, geselecteerdeCategorie));
                 if (plainttextBodyMetBronDocu.docu_num == 0)
                     throw new ArgumentException("Geen documentnr ontvangen bij het koppelen", "docu_num");
             }
@@ -402,11 +402,11 @@ namespace OutlookConnect2
             List<FledgeApiModels.Documents.EditableDocu> BijlagenNaarFinaleLocatieTeKopieren = new List<FledgeApiModels.Documents.EditableDocu>();
 
             String uploadDirUniverseel = Globals.ThisAddIn.BepaalUploadDirUniverseel(null);
-            foreach (string hash in header_attachment_bundles.Keys)
+            foreach (string baseFilename in header_attachment_bundles.Keys)
             {
                 // Sorting on the boolean in descending order puts .pdf attachments first and keeps
                 // the other attachments after them.
-                foreach (var attachment in header_attachment_bundles[hash].OrderByDescending(attachment => System.IO.Path.GetExtension(attachment.FileName).ToLower() == ".pdf"))
+                foreach (var attachment in header_attachment_bundles[baseFilename].OrderByDescending(attachment => System.IO.Path.GetExtension(attachment.FileName).ToLower() == ".pdf"))
                 {
                     String bijlageBestandsnaam = System.IO.Path.GetFileName(attachment.FileName);
                     if (attachment.IsAttachment && !String.IsNullOrWhiteSpace(System.IO.Path.GetExtension(bijlageBestandsnaam)))

@@ -253,15 +253,15 @@ namespace OutlookConnect2
         {
             bool result = false; //(hopefully) sensible default
 
-            bool attachmentBundleExists = pdf_tek_attachment_bundles.Any(bundle => bundle.Value.Any(allAtts => tekExtensies.Contains(Path.GetExtension(allAtts.FileName).ToLower())));
+            bool tekAttachmentExists = pdf_tek_attachment_bundles.Any(bundle => bundle.Value.Any(allAtts => tekExtensies.Contains(Path.GetExtension(allAtts.FileName).ToLower())));
             bool isTekAttachment = pdf_tek_attachment_bundles[baseFilename].Any(thisAtts => tekExtensies.Contains(Path.GetExtension(thisAtts.FileName).ToLower()));
             bool isAlgAttachment = pdf_tek_attachment_bundles[baseFilename].Any(thisAtts => algExtensies.Contains(Path.GetExtension(thisAtts.FileName).ToLower()));
 
             // True when the mail has CAD files but this bundle has none of them.
-            bool algIsNotAttached = attachmentBundleExists && !isTekAttachment;
+            bool algIsNotAttached = tekAttachmentExists && !isTekAttachment;
             // Only matters when the mail holds no CAD file at all. In that case a bundle with a
             // general file counts as header.
-            bool tekIsAttached = attachmentBundleExists ? false : isAlgAttachment;
+            bool tekIsAttached = tekAttachmentExists ? false : isAlgAttachment;
 
             bool thisBundleIsCadDrawing = false;
 

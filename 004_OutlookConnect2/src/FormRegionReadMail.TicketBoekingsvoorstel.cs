@@ -59,14 +59,14 @@ namespace OutlookConnect2
 
                     // automatisch van secr+email pknp_num opzoeken
                     RelatieLogic relLogic = new RelatieLogic(Globals.ThisAddIn.GetApiAccessToken(), Globals.ThisAddIn.apiURL);
-                    var mc = relLogic.GetAllPknp(selectedKoppelRelatie.prel_num);
+                    var pknps = relLogic.GetAllPknp(selectedKoppelRelatie.prel_num);
                     var pknp_num = 0;
                     var pknp_num_start = 0;
                     // Contacts who are out of service are skipped. The first active contact is
                     // used as the fallback when no active contact's email matches the mailbox
                     // address (case-insensitive). If there are no active contacts at all, pknp_num
                     // stays 0.
-                    foreach (Pknp pknp in mc.Where(pknp => !pknp.pknp_uit_dienst))        // selecteer eerst de medewerkers die nog werkzaam zijn.
+                    foreach (Pknp pknp in pknps.Where(pknp => !pknp.pknp_uit_dienst))        // selecteer eerst de medewerkers die nog werkzaam zijn.
                     {
                         if (pknp_num_start == 0)
                         {
@@ -282,7 +282,7 @@ namespace OutlookConnect2
                         else
                         {
                             var basename = System.IO.Path.GetFileNameWithoutExtension(att.FileName);
-                            var bleh = false;
+                            var isOtherAttachment = false;
 
                             // Vaak komt ook de pdf van een embedded xml bestand mee als bijlage in kale vorm tevoorschijn.
                             // hierbij moetje eens kijken of bestand eindigt op " bijlage" , dan kijk je in de overige attachments naar een bestand <string zonder " bijlage">.pdf
@@ -295,7 +295,7 @@ namespace OutlookConnect2
                                     if (otherpart.IsAttachment && !string.IsNullOrEmpty(otherpart.FileName) &&
                                         string.Equals(otherpart.FileName, refname, StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        bleh = true;
+                                        isOtherAttachment = true;
                                         otherattachments.Add(att);
                                         break;
                                     }
@@ -308,7 +308,7 @@ namespace OutlookConnect2
                                     .Count() >= 2)
                                 {
                                     otherattachments.Add(att);
-                                    bleh = true;
+                                    isOtherAttachment = true;
                                 }
                             }
                             // A "CMR_" file is set aside only when there is at least one PDF that
@@ -321,7 +321,7 @@ namespace OutlookConnect2
                                     .Count() >= 1)
                                 {
                                     otherattachments.Add(att);
-                                    bleh = true;
+                                    isOtherAttachment = true;
                                 }
                             }
                             // elke pdf-file wat eindigt op '_AGB' wordt gezien als een Algemene voorwaarden en gekoppeld op de overige attachments.
@@ -333,13 +333,13 @@ namespace OutlookConnect2
                                     if (otherpart.IsAttachment && !string.IsNullOrEmpty(otherpart.FileName) &&
                                         string.Equals(otherpart.FileName, refname, StringComparison.InvariantCultureIgnoreCase))
                                     {
-                                        bleh = true;
+                                        isOtherAttachment = true;
                                         otherattachments.Add(att);
                                         break;
                                     }
                                 }
                             }
-                            if (bleh == false)
+                            if (isOtherAttachment == false)
                             {
                                 // The prefix and suffix stripping runs in a fixed order. The
                                 // "_ubl_" and "_nlcius" suffixes are removed only at the very end
