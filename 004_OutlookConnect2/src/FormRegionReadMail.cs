@@ -180,7 +180,7 @@ namespace OutlookConnect2
                 catch (System.Web.HttpException ex)
                 {
                     // Geen toegang tot het document: overslaan
-                    if (ex.GetHttpCode() != 403)
+                    if (ex.GetHttpCode() != (int)System.Net.HttpStatusCode.Forbidden)
                     {
                         throw;
                     }
