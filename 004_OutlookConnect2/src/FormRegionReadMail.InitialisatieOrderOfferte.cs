@@ -652,7 +652,6 @@ namespace OutlookConnect2
                 }
                 if (!orderParseResult.OrderDate.HasValue)
                 {
-                    var receivedTime = currentMailItem.ReceivedTime;
                     // The time of day is dropped, so the order date is the date the mail was
                     // received.
                     orderParseResult.OrderDate = currentMailItem.ReceivedTime.Date;
