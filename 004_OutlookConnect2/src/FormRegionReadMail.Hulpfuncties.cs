@@ -149,10 +149,10 @@ namespace OutlookConnect2
 
 		private bool HeeftWildcard(string em)
 		{
-			string pattern = emailadresOutlookConnect.ToLowerInvariant();
+			string adres = emailadresOutlookConnect.ToLowerInvariant();
 			// The argument is the pattern here: every '*' in em matches any run of characters, the
 			// rest matches literally, and the whole configured address must match.
-			return System.Text.RegularExpressions.Regex.IsMatch(pattern, "^" + Regex.Escape(em).Replace(@"\*", ".*") + "$");
+			return System.Text.RegularExpressions.Regex.IsMatch(adres, "^" + Regex.Escape(em).Replace(@"\*", ".*") + "$");
 		}
 
 		static bool IsContactActief(Pknp pknp)
