@@ -46,11 +46,11 @@ namespace OutlookConnect2 {
             this.groupBoxAdministratie = new System.Windows.Forms.GroupBox();
             this.comboBoxAdministraties = new System.Windows.Forms.ComboBox();
             this.bindingSourceAdministratie = new System.Windows.Forms.BindingSource(this.components);
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.groupBoxBijbehorendeGegevens = new System.Windows.Forms.GroupBox();
             this.buttonBoekingsvoorstel = new System.Windows.Forms.Button();
             this.buttonInfo = new System.Windows.Forms.Button();
             this.buttonNieuweCall = new System.Windows.Forms.Button();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labelZoeken = new System.Windows.Forms.Label();
             this.textBoxSearch = new System.Windows.Forms.TextBox();
             this.buttonNieuweOfferte = new System.Windows.Forms.Button();
             this.buttonNieuweOrder = new System.Windows.Forms.Button();
@@ -71,7 +71,7 @@ namespace OutlookConnect2 {
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceDcat)).BeginInit();
             this.groupBoxAdministratie.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceAdministratie)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            this.groupBoxBijbehorendeGegevens.SuspendLayout();
             this.panelError.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -263,7 +263,7 @@ namespace OutlookConnect2 {
             this.panelConfigured.Controls.Add(this.groupBoxCategorie);
             this.panelConfigured.Controls.Add(this.groupBoxAdministratie);
             this.panelConfigured.Controls.Add(this.groupBoxRelatie);
-            this.panelConfigured.Controls.Add(this.groupBox1);
+            this.panelConfigured.Controls.Add(this.groupBoxBijbehorendeGegevens);
             this.panelConfigured.Location = new System.Drawing.Point(0, 0);
             this.panelConfigured.MinimumSize = new System.Drawing.Size(700, 250);
             this.panelConfigured.Name = "panelConfigured";
@@ -405,25 +405,25 @@ namespace OutlookConnect2 {
             this.bindingSourceAdministratie.DataSource = typeof(FledgeApiModels.Sys.Admi);
             this.bindingSourceAdministratie.CurrentChanged += new System.EventHandler(this.bindingSourceAdministratie_CurrentChanged);
             // 
-            // groupBox1
+            // groupBoxBijbehorendeGegevens
             // 
-            this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.groupBoxBijbehorendeGegevens.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.buttonBoekingsvoorstel);
-            this.groupBox1.Controls.Add(this.buttonInfo);
-            this.groupBox1.Controls.Add(this.buttonNieuweCall);
-            this.groupBox1.Controls.Add(this.label1);
-            this.groupBox1.Controls.Add(this.textBoxSearch);
-            this.groupBox1.Controls.Add(this.buttonNieuweOfferte);
-            this.groupBox1.Controls.Add(this.buttonNieuweOrder);
-            this.groupBox1.Controls.Add(this.toonPrelGerelateerdeItems);
-            this.groupBox1.Location = new System.Drawing.Point(211, 3);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(547, 244);
-            this.groupBox1.TabIndex = 4;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Bijbehorende gegevens";
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonBoekingsvoorstel);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonInfo);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonNieuweCall);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.labelZoeken);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.textBoxSearch);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonNieuweOfferte);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.buttonNieuweOrder);
+            this.groupBoxBijbehorendeGegevens.Controls.Add(this.toonPrelGerelateerdeItems);
+            this.groupBoxBijbehorendeGegevens.Location = new System.Drawing.Point(211, 3);
+            this.groupBoxBijbehorendeGegevens.Name = "groupBoxBijbehorendeGegevens";
+            this.groupBoxBijbehorendeGegevens.Size = new System.Drawing.Size(547, 244);
+            this.groupBoxBijbehorendeGegevens.TabIndex = 4;
+            this.groupBoxBijbehorendeGegevens.TabStop = false;
+            this.groupBoxBijbehorendeGegevens.Text = "Bijbehorende gegevens";
             // 
             // buttonBoekingsvoorstel
             // 
@@ -464,14 +464,14 @@ namespace OutlookConnect2 {
             this.buttonNieuweCall.UseVisualStyleBackColor = true;
             this.buttonNieuweCall.Click += new System.EventHandler(this.buttonNieuweCall_Click);
             // 
-            // label1
+            // labelZoeken
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(6, 34);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(47, 13);
-            this.label1.TabIndex = 35;
-            this.label1.Text = "Zoeken:";
+            this.labelZoeken.AutoSize = true;
+            this.labelZoeken.Location = new System.Drawing.Point(6, 34);
+            this.labelZoeken.Name = "labelZoeken";
+            this.labelZoeken.Size = new System.Drawing.Size(47, 13);
+            this.labelZoeken.TabIndex = 35;
+            this.labelZoeken.Text = "Zoeken:";
             // 
             // textBoxSearch
             // 
@@ -601,8 +601,8 @@ namespace OutlookConnect2 {
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceDcat)).EndInit();
             this.groupBoxAdministratie.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.bindingSourceAdministratie)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.groupBoxBijbehorendeGegevens.ResumeLayout(false);
+            this.groupBoxBijbehorendeGegevens.PerformLayout();
             this.panelError.ResumeLayout(false);
             this.panelError.PerformLayout();
             this.ResumeLayout(false);

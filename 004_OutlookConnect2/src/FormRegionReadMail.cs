@@ -54,7 +54,7 @@ namespace OutlookConnect2
         private Button buttonKoppelBijlagen;
         private Button buttonZoekRelatie;
         private ToolTip toolTip1;
-        private GroupBox groupBox1;
+        private GroupBox groupBoxBijbehorendeGegevens;
         private UserControls.ToonPrelGerelateerdeItems toonPrelGerelateerdeItems;
         private Button buttonSettings;
         private LinkLabel linkLabelFoutmelding;
@@ -63,7 +63,7 @@ namespace OutlookConnect2
         private Button buttonNieuweOrder;
         private Button buttonNieuweOfferte;
         private TextBox textBoxSearch;
-        private Label label1;
+        private Label labelZoeken;
         private Button buttonNieuweCall;
         private Button buttonCRM;
         private Button buttonInfo;
