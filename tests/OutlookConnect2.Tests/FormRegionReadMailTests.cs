@@ -6,7 +6,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Job 1: the region finds the relation of a mail of the sample mailbox.
+    /// The region finds the relation of a mail of the sample mailbox.
     /// </summary>
     public class FormRegionReadMailTests : IDisposable
     {

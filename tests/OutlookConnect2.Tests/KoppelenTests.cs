@@ -8,7 +8,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Jobs 4, 5 and 14: the mail and its attachments linked from the region, and errors shown in FormSendError.
+    /// The mail and its attachments linked from the region, and errors shown in FormSendError.
     /// </summary>
     public class KoppelenTests : IDisposable
     {

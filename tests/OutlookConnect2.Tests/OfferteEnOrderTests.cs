@@ -11,7 +11,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Jobs 6 and 7: a new sales order and a new quotation from a mail, as relation 1001 (debtor 10001) in administration 1.
+    /// A new sales order and a new quotation from a mail, as relation 1001 (debtor 10001) in administration 1.
     /// </summary>
     public class OfferteEnOrderTests : IDisposable
     {

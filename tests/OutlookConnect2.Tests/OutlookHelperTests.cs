@@ -10,7 +10,7 @@ using Outlook = Microsoft.Office.Interop.Outlook;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Issue 8: OutlookHelper on mails of the sample mailbox, and the country list asked with one argument.
+    /// OutlookHelper on mails of the sample mailbox, and the country list asked with one argument.
     /// </summary>
     public class OutlookHelperTests
     {

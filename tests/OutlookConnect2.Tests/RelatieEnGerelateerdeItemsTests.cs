@@ -13,7 +13,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Jobs 2, 3, 10 and 11: a relation searched by hand, the related items filtered and their tabs arranged, the ERP
+    /// A relation searched by hand, the related items filtered and their tabs arranged, the ERP
     /// asked to open what is chosen, and the administration and category kept for the next mail.
     /// </summary>
     public class RelatieEnGerelateerdeItemsTests : IDisposable

@@ -12,7 +12,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// The add-in's start, job 12 (settings, signatures of shared mailboxes) and job 13 (linking files) as the host joins them.
+    /// The add-in's start, the settings (signatures of shared mailboxes) and linking files as the host joins them.
     /// Outlook's signature folder is in a temporary application data folder (XDG_CONFIG_HOME under Mono).
     /// </summary>
     public class StartEnInstellingenTests : IDisposable

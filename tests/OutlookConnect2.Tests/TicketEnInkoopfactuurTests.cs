@@ -17,7 +17,7 @@ using Xunit;
 namespace OutlookConnect2.Tests
 {
     /// <summary>
-    /// Jobs 8 and 9: a ticket or ticket reaction from the helpdesk mailbox, and a purchase-invoice proposal for a creditor.
+    /// A ticket or ticket reaction from the helpdesk mailbox, and a purchase-invoice proposal for a creditor.
     /// </summary>
     public class TicketEnInkoopfactuurTests : IDisposable
     {
